@@ -51,11 +51,15 @@ namespace SAW.Tests
         }
 
         [Fact]
-        public void InfoGivesTheTwentyEightByteBlock()
+        public void InfoGivesTheTwentyEightByteBlockThatTheDeviceReads()
         {
             Send(() => cp.DeviceInfo());
             Assert.Equal(28, cp.request.response.Length);
-            Assert.Equal(new byte[] { 0x06, 0x61, 0x12, 0x20 }, cp.request.response.Take(4).ToArray());
+            SAWDevice device = new SAWDevice();
+            device.LoadData(cp.request.response);
+            Assert.Equal(0x6106, device.DevType);
+            Assert.Equal(0x12, device.FWVer);
+            Assert.Equal(0x20, device.HWRev);
         }
 
         [Fact]
