@@ -1,0 +1,372 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace SAW.Tests
+{
+    /// <summary>
+    /// The main window's jobs, run through FormMain as Program starts it, on the stand-in sounder.
+    /// </summary>
+    public class FormMainTests : IDisposable
+    {
+        private readonly FormMain main;
+        private readonly Answerer answer = new Answerer();
+        private Func<Form, bool> dialog = form => false;
+
+        public FormMainTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Program.LanguageSET = new Languages();
+            Program.LanguageSET.init();
+            main = new FormMain();
+            Program.MainRef = main;
+            answer.Handle = form => form is FormConnect || FinishWait(form) || dialog(form);
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            dialog = form => Press(form, "btnOk");
+            main.Close();
+            Ui.PumpUntil(() => main.IsDisposed || !main.Visible);
+            answer.Dispose();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        }
+
+        private static string Text(string key)
+        {
+            return Program.LanguageSET.GetString(key);
+        }
+
+        private static bool Press(Form form, string button)
+        {
+            Control[] found = form.Controls.Find(button, true);
+            if (found.Length == 0) return false;
+            Ui.Click(found[0]);
+            return true;
+        }
+
+        private static bool FinishWait(Form form)
+        {
+            FormWait wait = form as FormWait;
+            if (wait == null || !wait.btnFinish.Visible) return false;
+            wait.btnFinish.PerformClick();
+            return true;
+        }
+
+        private ListView Rows
+        {
+            get { return Ui.Find<ListView>(main, "listViewSequences"); }
+        }
+
+        private string Label(string name)
+        {
+            return Ui.Find<Control>(main, name).Text;
+        }
+
+        private void Click(string name)
+        {
+            Ui.Click(main, name);
+        }
+
+        private void WaitForReply()
+        {
+            Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled && main.Process == FormMain.CProc.NONE);
+        }
+
+        private void Connect()
+        {
+            Click("btnConnect");
+            Ui.PumpUntil(() => Label("connectVersion") == "SAW-6106 FW12 HW20");
+        }
+
+        private static bool Editor(Form form, int siren, decimal seconds)
+        {
+            if (!(form is InputSeqPanel)) return false;
+            if (siren > 0) Ui.Find<ComboBox>(form, "comboSiren").SelectedIndex = siren - 1;
+            Ui.Find<NumericUpDown>(form, "numSirenTime").Value = seconds;
+            Ui.Find<Button>(form, "btnOk").PerformClick();
+            if (form.Visible) Ui.Find<Button>(form, "btnCancel").PerformClick();
+            return true;
+        }
+
+        private void EditRow(int row, int siren, decimal seconds)
+        {
+            dialog = form => Editor(form, siren, seconds);
+            Rows.Items[row].Selected = true;
+            Ui.DoubleClick(Rows);
+        }
+
+        private void ProgramSounder()
+        {
+            Click("btnToSAW");
+            Assert.True(main.ProjectsSynchronized);
+        }
+
+        private void ReadHeaders()
+        {
+            dialog = form => Press(form, "btnOk");
+            Click("btnPartToComputer");
+            Ui.PumpUntil(() => main.ProjectsSynchronized && main.CP.request.Command == "PWMLVL");
+            WaitForReply();
+        }
+
+        [Fact]
+        public void StartsWithSixteenEmptyRowsOffline()
+        {
+            Assert.Equal(16, Rows.Items.Count);
+            Assert.All(Rows.Items.Cast<ListViewItem>(), item => Assert.Equal("-", item.SubItems[1].Text));
+            Assert.Equal(Text("msg_offline"), Label("connectVersion"));
+        }
+
+        [Fact]
+        public void LanguagePickerChangesTheTexts()
+        {
+            dialog = form => Press(form, "bt_gr_GR");
+            Click("btnLang");
+            Assert.Equal("de-DE", Thread.CurrentThread.CurrentCulture.Name);
+            Assert.Equal(Text("btn_alarm_text").Replace(' ', '\n'), Label("btnSirens"));
+        }
+
+        [Fact]
+        public void ConnectsAndDisconnects()
+        {
+            Connect();
+            Assert.True(Ui.Find<Control>(main, "checkBoxAlpha1").Visible);
+            Click("btnConnect");
+            Ui.PumpUntil(() => answer.Messages.Contains(Text("msg_was_disconnected")));
+            Assert.Equal(Text("msg_offline"), Label("connectVersion"));
+            Assert.False(Ui.Find<Control>(main, "checkBoxAlpha1").Visible);
+        }
+
+        [Fact]
+        public void ProgrammedSequencesReadBackFromTheHeaders()
+        {
+            Connect();
+            EditRow(0, 3, 2.5m);
+            Assert.Equal("3", Rows.Items[0].SubItems[1].Text);
+            ProgramSounder();
+            main.DisplayedProject = new Project(TypeSAW.anyDevVoice());
+            ReadHeaders();
+            Assert.Equal("3", Rows.Items[0].SubItems[1].Text);
+            Assert.Equal("2.50 s", Rows.Items[0].SubItems[2].Text);
+            Assert.Equal("-", Rows.Items[1].SubItems[1].Text);
+        }
+
+        [Fact]
+        public void ReadAllDumpsTheWholeFlash()
+        {
+            Connect();
+            Click("btnAllToComputer");
+            Ui.PumpUntil(() => main.ProjectsSynchronized && main.Process == FormMain.CProc.NONE
+                && !Application.OpenForms.OfType<FormWait>().Any() && main.CP.request.Command == "R");
+            Assert.Equal(4096 * 256, new FileInfo(Tools.dumpFile()).Length);
+        }
+
+        [Fact]
+        public void SequencesMoveUpAndDown()
+        {
+            EditRow(0, 1, 1m);
+            EditRow(1, 2, 1m);
+            Rows.Items[1].Selected = true;
+            Click("btnUp");
+            Assert.Equal("2", Rows.Items[0].SubItems[1].Text);
+            Assert.Equal(1, main.DisplayedProject.SequenceHeaders[0].SeqNr);
+            Click("btnDown");
+            Assert.Equal("1", Rows.Items[0].SubItems[1].Text);
+            Assert.Equal("2", Rows.Items[1].SubItems[1].Text);
+        }
+
+        [Fact]
+        public void PlaysAndStopsASequence()
+        {
+            Connect();
+            EditRow(0, 4, 1m);
+            ProgramSounder();
+            Rows.Items[0].Selected = true;
+            WaitForReply();
+            Click("btnPLAY2");
+            WaitForReply();
+            Assert.Equal("START01", main.CP.request.Command + main.CP.request.Parameter);
+            Click("btnPLAY2");
+            WaitForReply();
+            Assert.Equal("STOP", main.CP.request.Command);
+        }
+
+        [Fact]
+        public void ListsTheSirensAndPlaysOne()
+        {
+            Connect();
+            string[] listed = null;
+            string played = null;
+            dialog = form =>
+            {
+                if (!(form is FormSirens)) return false;
+                ListView sirens = Ui.Find<ListView>(form, "listViewSirens");
+                listed = sirens.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                sirens.Items[2].Selected = true;
+                Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+                Press(form, "btnPlaySiren");
+                Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+                played = main.CP.request.Command + main.CP.request.Parameter;
+                form.Close();
+                return true;
+            };
+            Click("btnSirens");
+            Assert.Equal(16, listed.Length);
+            Assert.Equal(Text("sir_iso8201"), listed[0]);
+            Assert.Equal("ALARM03", played);
+        }
+
+        [Fact]
+        public void ListsTheVoiceMessagesWithMemoryUsage()
+        {
+            string free = null;
+            dialog = form =>
+            {
+                if (!(form is FormMessages)) return false;
+                free = ((FormMessages)form).labelFreeSpace.Text;
+                form.Close();
+                return true;
+            };
+            Click("btnNewDocument");
+            Click("btnMessages");
+            Assert.Equal("65.3 s (100.0%)", free);
+        }
+
+        [Fact]
+        public void VolumePickerSetsTheProjectVolume()
+        {
+            dialog = form => Press(form, "bt_zero");
+            Click("btnVolume");
+            Assert.Equal(2, main.DisplayedProject.Volume);
+        }
+
+        [Fact]
+        public void ToneTypeAsksAndDeletesTheVoices()
+        {
+            EditRow(0, 1, 1m);
+            main.DisplayedProject.SoundHeaders[0].SoundNr = 1;
+            dialog = form => form is FormYesCancelSave && Press(form, "btnOk");
+            Click("btnTone");
+            Assert.Equal(0, main.DisplayedProject.cntVoiceMsg());
+            Assert.Equal(0x6001, main.DisplayedProject.DevType);
+            Assert.False(Ui.Find<Control>(main, "btnMessages").Enabled);
+            Click("btnVoice");
+            Assert.Equal(0x6006, main.DisplayedProject.DevType);
+        }
+
+        [Fact]
+        public void FullLoudnessAsksThenUnlocksThePower()
+        {
+            Connect();
+            Click("btnAmplify");
+            WaitForReply();
+            Assert.Contains(Text("mst_alert_full_volume"), answer.Messages);
+            Assert.Equal("PWMLVL7", main.CP.request.Command + main.CP.request.Parameter);
+        }
+
+        [Fact]
+        public void MasterSlaveBoxWritesTheSounder()
+        {
+            Connect();
+            Click("checkBoxAlpha1");
+            Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+            Assert.Equal("WE212=FF", main.CP.request.Command);
+            ReadHeaders();
+            Assert.Equal(0xFF, main.SAW6000.MasterSlave);
+            Assert.Equal(Text("lbl_master"), Label("labelMaster"));
+            Click("checkBoxAlpha1");
+            Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+        }
+
+        [Fact]
+        public void SavesStartsNewAndOpensAProject()
+        {
+            string file = Path.GetTempFileName() + ".saw";
+            string data = Path.GetTempFileName();
+            File.WriteAllBytes(data, Enumerable.Range(0, 600).Select(i => (byte)i).ToArray());
+            EditRow(0, 5, 1.5m);
+            SndHeader sound = main.DisplayedProject.SoundHeaders[0];
+            sound.SoundNr = 1;
+            sound.StartPage = 16;
+            sound.SoundLength = 600;
+            sound.DataFileName = data;
+
+            dialog = form =>
+            {
+                if (!(form is FormProjectInfo)) return false;
+                Ui.Find<TextBox>(form, "txtAuthor").Text = "Tester";
+                Ui.Find<TextBox>(form, "txtFileName").Text = file;
+                return Press(form, "btnOk");
+            };
+            Click("btnSaveDocument");
+            Assert.Equal(16, new XmlDocument().Also(d => d.Load(file)).SelectNodes("/project/sequence").Count);
+
+            Click("btnNewDocument");
+            Assert.Equal("-", Rows.Items[0].SubItems[1].Text);
+
+            dialog = form => Ui.PickFile(form, file) || (form is FormProjectInfo && Press(form, "btnOk"));
+            Click("btnOpenDocument");
+            Assert.Equal("5", Rows.Items[0].SubItems[1].Text);
+            Assert.Equal("Tester", main.DisplayedProject.Author);
+            Assert.Equal(File.ReadAllBytes(data), File.ReadAllBytes(main.DisplayedProject.SoundHeaders[0].DataFileName));
+        }
+
+        [Fact]
+        public void ShowsTheAboutBox()
+        {
+            string title = null;
+            dialog = form => form is AboutBox && (title = form.Text) != null && Press(form, "btnOk");
+            Click("btnAbout");
+            Assert.Equal(Text("text_aboutformtitle_text"), title);
+        }
+
+        [Fact]
+        public void ClosingWithUnsavedChangesAsks()
+        {
+            EditRow(0, 1, 1m);
+            dialog = form => Press(form, "btnCancel");
+            main.Close();
+            Application.DoEvents();
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void JobsRefuseWhatTheyCannotDo()
+        {
+            Click("btnToSAW");
+            Click("btnSaveDocument");
+            string notProject = Path.GetTempFileName();
+            File.WriteAllText(notProject, "not a project");
+            dialog = form => Ui.PickFile(form, notProject);
+            Click("btnOpenDocument");
+            dialog = form => Editor(form, 0, 1m) || true;
+            Rows.Items[0].Selected = true;
+            Ui.DoubleClick(Rows);
+            dialog = form => Editor(form, 2, 0m);
+            Ui.DoubleClick(Rows);
+            Connect();
+            EditRow(0, 1, 1m);
+            ProgramSounder();
+            Click("btnToSAW");
+            Assert.Equal(new[] { "msg_notconnected", "msg_cant_save_empty", "message_filestructureerror",
+                "err_not_siren", "message_selectsirentime", "msg_over_prog", "msg_issynchro" }.Select(Text), answer.Messages);
+        }
+    }
+
+    static class Extensions
+    {
+        public static T Also<T>(this T value, Action<T> action)
+        {
+            action(value);
+            return value;
+        }
+    }
+}
