@@ -43,6 +43,13 @@ namespace SAW
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
+            // Mono ignores WS_EX_TRANSPARENT, so there the parent's background is painted beneath.
+            if (System.Type.GetType("Mono.Runtime") != null && Parent != null)
+            {
+                pevent.Graphics.TranslateTransform(-Left, -Top);
+                InvokePaintBackground(Parent, new PaintEventArgs(pevent.Graphics, new Rectangle(Left, Top, Width, Height)));
+                pevent.Graphics.TranslateTransform(Left, Top);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs pe)
