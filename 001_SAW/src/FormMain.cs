@@ -1081,7 +1081,7 @@ namespace SAW
 				// help\pl_PL\help.html under the application folder.
 				string ddd = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html";
 
-				Process proc1 = System.Diagnostics.Process.Start(AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html");
+				Process proc1 = System.Diagnostics.Process.Start((AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html").Replace('\\', Path.DirectorySeparatorChar));
 			}
 			catch (Exception) { MessageBox.Show("Help file not found!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 		}

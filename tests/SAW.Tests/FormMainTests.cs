@@ -18,6 +18,19 @@ namespace SAW.Tests
         private readonly Answerer answer = new Answerer();
         private Func<Form, bool> dialog = form => false;
 
+        static FormMainTests()
+        {
+            // The program's folder ends in a separator, as the code that appends file names to it
+            // expects; the test host's folder does not.
+            string appBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            if (!appBase.EndsWith("/"))
+            {
+                AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy",
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+                setup.ApplicationBase = appBase + "/";
+            }
+        }
+
         public FormMainTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -336,6 +349,82 @@ namespace SAW.Tests
             main.Close();
             Application.DoEvents();
             Assert.True(main.Visible);
+        }
+
+        private static string MakeWav(double seconds)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "tone" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".wav");
+            int samples = (int)(8000 * seconds);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + samples * 2); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(samples * 2);
+                for (int i = 0; i < samples; i++) w.Write((short)(8000 * Math.Sin(i * 0.3)));
+            }
+            return path;
+        }
+
+        private void AddMessages(params string[] files)
+        {
+            int next = 0;
+            dialog = form =>
+            {
+                if (Ui.PickFile(form, files[next])) { next++; return true; }
+                if (!(form is FormMessages)) return false;
+                foreach (string file in files) Ui.Click(form, "btnAddMessage");
+                form.Close();
+                return true;
+            };
+            Click("btnMessages");
+        }
+
+        [Fact]
+        public void AddedMessagesAreConvertedAndPlacedOneAfterAnother()
+        {
+            AddMessages(MakeWav(0.5), MakeWav(0.25));
+            SndHeader first = main.DisplayedProject.SoundHeaders[0];
+            SndHeader second = main.DisplayedProject.SoundHeaders[1];
+            Assert.Equal(1, first.SoundNr);
+            Assert.Equal(16, first.StartPage);
+            Assert.Equal(new FileInfo(first.DataFileName).Length, first.SoundLength);
+            Assert.InRange(first.SoundLength, 7900u, 8100u);
+            Assert.Equal(2, second.SoundNr);
+            Assert.Equal(16 + (int)Math.Ceiling(first.SoundLength / 256.0), second.StartPage);
+            Assert.Equal(new FileInfo(second.DataFileName).Length, second.SoundLength);
+        }
+
+        [Fact]
+        public void FileThatSoxRefusesGivesNoHeader()
+        {
+            string notAudio = Path.GetTempFileName();
+            File.WriteAllText(notAudio, "not a sound");
+            AddMessages(notAudio);
+            Assert.Equal(0, main.DisplayedProject.cntVoiceMsg());
+            Assert.Contains(Text("message_fileconversionerror"), answer.Messages);
+        }
+
+        [Fact]
+        public void ProgrammingWritesAMessageFromItsStartPage()
+        {
+            byte[] data = Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray();
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, data);
+            Connect();
+            EditRow(0, 1, 1m);
+            SndHeader sound = main.DisplayedProject.SoundHeaders[0];
+            sound.SoundNr = 1;
+            sound.StartPage = 16;
+            sound.SoundLength = 600;
+            sound.DataFileName = file;
+            ProgramSounder();
+            Assert.True(sound.SavedInDevice);
+            main.CP.ReadPage(17);
+            WaitForReply();
+            Assert.Equal(data.Skip(256).Take(256), main.CP.request.response);
+            main.CP.ReadPage(18);
+            WaitForReply();
+            Assert.Equal(data.Skip(512).Concat(Enumerable.Repeat((byte)0xFF, 168)), main.CP.request.response);
         }
 
         [Fact]

@@ -54,15 +54,16 @@ namespace SAW.Tests
         }
 
         /// <summary>
-        /// Picks a file in the program's own file dialog and accepts it.
+        /// Picks a file in the program's own file dialog; true once the dialog has accepted it.
         /// </summary>
         public static bool PickFile(Form dialog, string path)
         {
             if (!dialog.GetType().FullName.Contains("DialogForm")) return false;
             Control[] all = dialog.Controls.Cast<Control>().ToArray();
-            all.First(c => c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("*")).Text = path;
+            all.First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
             ((Button)all.First(c => c is Button && (c.Text == "Open" || c.Text == "Save"))).PerformClick();
-            return true;
+            // A path in another folder first takes the dialog there; a later try accepts it.
+            return !dialog.Visible;
         }
     }
 
