@@ -1081,7 +1081,9 @@ namespace SAW
 				// help\pl_PL\help.html under the application folder.
 				string ddd = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html";
 
-				Process proc1 = System.Diagnostics.Process.Start((AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html").Replace('\\', Path.DirectorySeparatorChar));
+				// Mono opens no document itself: there the page goes to the desktop's opener, xdg-open.
+				string page = (AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html").Replace('\\', Path.DirectorySeparatorChar);
+				Process proc1 = Type.GetType("Mono.Runtime") == null ? System.Diagnostics.Process.Start(page) : System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\"");
 			}
 			catch (Exception) { MessageBox.Show("Help file not found!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 		}

@@ -405,7 +405,7 @@ namespace SAW.Tests
         }
 
         [Fact]
-        public void ProgrammingWritesAMessageFromItsStartPage()
+        public void ProgrammedMessageIsWrittenFromItsStartPageAndPlays()
         {
             byte[] data = Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray();
             string file = Path.GetTempFileName();
@@ -425,6 +425,22 @@ namespace SAW.Tests
             main.CP.ReadPage(18);
             WaitForReply();
             Assert.Equal(data.Skip(512).Concat(Enumerable.Repeat((byte)0xFF, 168)), main.CP.request.response);
+
+            string played = null;
+            dialog = form =>
+            {
+                FormMessages messages = form as FormMessages;
+                if (messages == null) return false;
+                messages.listViewMessages.Items[0].Selected = true;
+                Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+                messages.btnPlayMessage.PerformClick();
+                Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
+                played = main.CP.request.Command + main.CP.request.Parameter;
+                form.Close();
+                return true;
+            };
+            Click("btnMessages");
+            Assert.Equal("PLAY01", played);
         }
 
         [Fact]
