@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,11 +6,12 @@ using System.Windows.Forms;
 namespace SAW
 {
     /// <summary>
-    /// A picture button: its frame (FrameEntered while the mouse is over it), the image at
-    /// OverX/OverY, ImgChecked over the image while Checked, ImgDisabled while not Enabled, and its
-    /// text on top. Checked is set by the code only; a click does not change it.
+    /// A picture button: over what PictureAlpha paints beneath it (the controls added with
+    /// AddOver), its frame (FrameEntered while the mouse is over it), the image at OverX/OverY,
+    /// ImgChecked over the image while Checked, ImgDisabled while not Enabled, and its text on top.
+    /// Checked is set by the code only; a click does not change it.
     /// </summary>
-    public class ButtonAlpha : UserControl
+    public class ButtonAlpha : PictureAlpha
     {
         private Image _image = null;
         private Image _frame = null;
@@ -21,19 +21,16 @@ namespace SAW
         private bool _checked = false;
         private bool _entered = false;
 
-        /// <summary>
-        /// Controls added with AddOver are redrawn underneath the button, inside this control.
-        /// </summary>
-        private List<Control> overs = new List<Control>();
-
-        private IContainer components = null;
-
         public ButtonAlpha()
         {
-            InitializeComponent();
+            this.Name = "ButtonAlpha";
+            this.Size = new Size(92, 92);
         }
 
-        public Image Image
+        /// <summary>
+        /// The button's own image, drawn at OverX/OverY; PictureAlpha's image stays empty.
+        /// </summary>
+        public new Image Image
         {
             get { return _image; }
             set { _image = value; Invalidate(); }
@@ -81,11 +78,6 @@ namespace SAW
             set { base.Text = value; Invalidate(); }
         }
 
-        public void AddOver(Control cntl)
-        {
-            overs.Add(cntl);
-        }
-
         protected override void OnMouseEnter(EventArgs e)
         {
             _entered = true;
@@ -106,37 +98,9 @@ namespace SAW
             base.OnEnabledChanged(e);
         }
 
-        /// <summary>
-        /// Left empty so no background fill covers what lies beneath.
-        /// </summary>
-        protected override void OnPaintBackground(PaintEventArgs pevent)
-        {
-        }
-
         protected override void OnPaint(PaintEventArgs pe)
         {
-            if (!DesignMode)
-            {
-                // The same mapping as PictureAlpha: each control beneath is painted shifted into
-                // this control's coordinates.
-                foreach (Control c in overs)
-                {
-                    int transY = c.Top - this.Top;
-                    int transX = c.Left - this.Left;
-
-                    pe.Graphics.TranslateTransform(transX, transY);
-
-                    Rectangle rect = pe.ClipRectangle;
-                    rect.Offset(-transX, -transY);
-
-                    PaintEventArgs peTemp = new PaintEventArgs(pe.Graphics, rect);
-
-                    InvokePaintBackground(c, peTemp);
-                    InvokePaint(c, peTemp);
-
-                    pe.Graphics.TranslateTransform(-transX, -transY);
-                }
-            }
+            base.OnPaint(pe);
 
             Image frame = (_entered && Enabled && FrameEntered != null) ? FrameEntered : Frame;
             if (frame != null)
@@ -159,38 +123,6 @@ namespace SAW
                     pe.Graphics.DrawString(Text, Font, brush, new RectangleF(0, 0, Width, Height), format);
                 }
             }
-        }
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x00000020;  // WS_EX_TRANSPARENT
-                return cp;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // ButtonAlpha
-            // 
-            this.AutoScaleDimensions = new SizeF(9F, 20F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.Name = "ButtonAlpha";
-            this.Size = new Size(92, 92);
-            this.ResumeLayout(false);
         }
     }
 }
