@@ -1082,7 +1082,7 @@ namespace SAW
 				string ddd = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html";
 
 				// Mono opens no document itself: there the page goes to the desktop's opener, xdg-open.
-				string page = (AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html").Replace('\\', Path.DirectorySeparatorChar);
+				string page = ddd.Replace('\\', Path.DirectorySeparatorChar);
 				Process proc1 = Type.GetType("Mono.Runtime") == null ? System.Diagnostics.Process.Start(page) : System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\"");
 			}
 			catch (Exception) { MessageBox.Show("Help file not found!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error); }
