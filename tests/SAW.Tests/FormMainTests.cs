@@ -116,6 +116,20 @@ namespace SAW.Tests
             Ui.DoubleClick(Rows);
         }
 
+        /// <summary>
+        /// Puts a message of these bytes into slot 1, from page 16, as adding it would.
+        /// </summary>
+        private SndHeader PutMessage(byte[] data)
+        {
+            SndHeader sound = main.DisplayedProject.SoundHeaders[0];
+            sound.SoundNr = 1;
+            sound.StartPage = 16;
+            sound.SoundLength = (uint)data.Length;
+            sound.DataFileName = Path.GetTempFileName();
+            File.WriteAllBytes(sound.DataFileName, data);
+            return sound;
+        }
+
         private void ProgramSounder()
         {
             Click("btnToSAW");
@@ -303,14 +317,8 @@ namespace SAW.Tests
         public void SavesStartsNewAndOpensAProject()
         {
             string file = Path.GetTempFileName() + ".saw";
-            string data = Path.GetTempFileName();
-            File.WriteAllBytes(data, Enumerable.Range(0, 600).Select(i => (byte)i).ToArray());
             EditRow(0, 5, 1.5m);
-            SndHeader sound = main.DisplayedProject.SoundHeaders[0];
-            sound.SoundNr = 1;
-            sound.StartPage = 16;
-            sound.SoundLength = 600;
-            sound.DataFileName = data;
+            string data = PutMessage(Enumerable.Range(0, 600).Select(i => (byte)i).ToArray()).DataFileName;
 
             dialog = form =>
             {
@@ -408,15 +416,9 @@ namespace SAW.Tests
         public void ProgrammedMessageIsWrittenFromItsStartPageAndPlays()
         {
             byte[] data = Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray();
-            string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, data);
             Connect();
             EditRow(0, 1, 1m);
-            SndHeader sound = main.DisplayedProject.SoundHeaders[0];
-            sound.SoundNr = 1;
-            sound.StartPage = 16;
-            sound.SoundLength = 600;
-            sound.DataFileName = file;
+            SndHeader sound = PutMessage(data);
             ProgramSounder();
             Assert.True(sound.SavedInDevice);
             main.CP.ReadPage(17);
