@@ -65,6 +65,8 @@ namespace SAW
 			//
 			InitializeComponent();
 			setOvers();
+			// Mono has no WS_EX_TRANSPARENT: the logos would paint over the labels beneath them.
+			if (Type.GetType("Mono.Runtime") != null) { statLabel.BringToFront(); labelMaster.BringToFront(); }
 			// Sixteen rows, one per sequence slot, each with subitems, are created once.
 			// DisplaySequences only rewrites their text and indexes SubItems[1..6] directly.
 			for (int i=0;i<16;i++)

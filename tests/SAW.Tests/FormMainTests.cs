@@ -350,6 +350,20 @@ namespace SAW.Tests
         }
 
         [Fact]
+        public void ButtonHintShowsInTheStatusLineAboveEverySibling()
+        {
+            Ui.Raise(Ui.Find<Control>(main, "btnConnect"), "OnMouseEnter");
+            Assert.Equal(Text("tt_connect"), Label("statLabel"));
+            Connect();
+            foreach (string name in new[] { "statLabel", "labelMaster" })
+            {
+                Control label = Ui.Find<Control>(main, name);
+                Assert.DoesNotContain(main.Controls.Cast<Control>().Take(main.Controls.GetChildIndex(label)),
+                    c => c.Visible && c.Bounds.IntersectsWith(label.Bounds));
+            }
+        }
+
+        [Fact]
         public void ClosingWithUnsavedChangesAsks()
         {
             EditRow(0, 1, 1m);

@@ -32,7 +32,7 @@ namespace SAW.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        private static void Raise(Control control, string method)
+        public static void Raise(Control control, string method)
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
                 .Invoke(control, new object[] { EventArgs.Empty });
