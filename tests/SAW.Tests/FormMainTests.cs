@@ -364,6 +364,36 @@ namespace SAW.Tests
         }
 
         [Fact]
+        public void HelpHandsTheLanguagesPageToTheOpener()
+        {
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string opener = Path.Combine(bin, "xdg-open"), handed = Path.Combine(bin, "handed");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + handed + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                Click("btnHelp");
+                Ui.PumpUntil(() => File.Exists(handed) && File.ReadAllText(handed).EndsWith("\n"));
+                string page = File.ReadAllText(handed).Trim();
+                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", "pl_PL", "help.html"), page);
+                Assert.True(File.Exists(page));
+                Assert.Empty(answer.Messages);
+
+                File.Delete(opener);
+                Environment.SetEnvironmentVariable("PATH", bin);
+                Click("btnHelp");
+                Ui.PumpUntil(() => answer.Messages.Contains("Help file not found!"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
         public void ClosingWithUnsavedChangesAsks()
         {
             EditRow(0, 1, 1m);
