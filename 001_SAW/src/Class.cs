@@ -166,6 +166,8 @@ namespace SAW
             }
             catch (Exception)
             {
+                // A malformed field reaches the caller, which reports the file as damaged.
+                throw;
             }
         }
         public SeqHeader(byte[] buffer, int offset)
@@ -266,6 +268,8 @@ namespace SAW
             }
             catch (Exception)
             {
+                // A malformed field reaches the caller, which reports the file as damaged.
+                throw;
             }
         }
         public SndHeader(byte[] buffer, int offset, bool SavedInDev)

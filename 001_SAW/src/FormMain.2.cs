@@ -124,6 +124,7 @@ namespace SAW
                 // rights problem.
                 MessageBox.Show("Administrator rights required! Please restart application.", "SAW", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Close();
+                return;
             }
             ConnectForm = new FormConnect();
             SirensForm = new FormSirens();
@@ -435,7 +436,8 @@ namespace SAW
         }
         /// <summary>
         /// Sends at most one 256-byte page per call and returns 1 while a "W" response is still
-        /// expected. It returns 0 when no unsaved sound remains. TempFile and PageCount carry over
+        /// expected. It returns 0 when no unsaved sound remains, -1 when a sound's file cannot be
+        /// opened. TempFile and PageCount carry over
         /// between calls, so the current sound resumes where it stopped.
         /// </summary>
         public int ProgramData()
@@ -466,10 +468,12 @@ namespace SAW
                     }
                     catch
                     {
-                        // After this message the loop ends and 0 is returned, so the caller goes
-                        // on to save the volume.
+                        // After this message the write is abandoned: -1, so the caller neither
+                        // saves the volume nor reports success.
                         MessageBox.Show("Nie można otworzyć pliku roboczego !!");
-                        break;
+                        Process = CProc.NONE;
+                        WaitForm.Close();
+                        return -1;
                     }
                     byte[] buffer = new byte[256];
 
@@ -687,8 +691,9 @@ namespace SAW
             int index = listViewSequences.SelectedItems[0].Index;
             if (index == 0) return; //gorna granca
             // "-" in the time column marks an empty slot, as written by DisplaySequences, and an
-            // empty slot is never moved.
+            // empty slot is never moved, neither the selected one nor the one above.
             if (listViewSequences.Items[index].SubItems[2].Text == "-") return;
+            if (listViewSequences.Items[index - 1].SubItems[2].Text == "-") return;
             // Before the swap, numbers are adjusted so that each slot keeps SeqNr equal to its
             // position plus one. For example, index 3 (SeqNr 4) moving up becomes SeqNr 3 at index
             // 2.

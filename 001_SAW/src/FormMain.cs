@@ -145,6 +145,7 @@ namespace SAW
 			graphics.DrawLine(pen,x2-fp2dx,y2,x2-fp2dx-ox,y2-oy);
 			graphics.DrawLine(pen,x2-fp2dx-ox,y2-oy,x1,y2-oy);
 			graphics.DrawLine(pen,x1,y2-oy,x1,y1);
+			pen.Dispose();
 		}
 
 		private void FormMain_Load(object sender, System.EventArgs e)
@@ -158,6 +159,7 @@ namespace SAW
             {
                 MessageBox.Show(Program.LanguageSET.GetString("msg_try_admin") + "\n\n" + exce.ToString(), "SAW", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
+                return;
             }
 
 			SirensForm=new FormSirens();
@@ -174,13 +176,14 @@ namespace SAW
 
 		private void btnMessages_Click(object sender, System.EventArgs e)
 		{
-			// Only a change in the number of voice messages counts as an edit here. Edits that
-			// keep the count leave the project marked unchanged.
+			// A change in the number of voice messages, or a slot that got another data file (a
+			// message removed and another added), counts as an edit.
 			int old_cnt=DisplayedProject.cntVoiceMsg();
+			string old_files=String.Join("|",DisplayedProject.SoundHeaders.Select(s=>s.DataFileName));
 			makeShadow();
 			MessagesForm.ShowDialog(DisplayedProject.SoundHeaders);
 			backShadow();
-			if (old_cnt!=DisplayedProject.cntVoiceMsg()) // ustawienie flagi jeœli by³y jakieœ zmiany
+			if (old_cnt!=DisplayedProject.cntVoiceMsg() || old_files!=String.Join("|",DisplayedProject.SoundHeaders.Select(s=>s.DataFileName))) // ustawienie flagi jeœli by³y jakieœ zmiany
 			{
 				setChange();
 				ProjectsSynchronized=false;
@@ -308,6 +311,12 @@ namespace SAW
 					throw new Exception("request.Command != Commands.CMD_Info");
 				}
 				SAW6000.LoadData(request.response);
+				// The device's own type, known only now, decides whether it is compatible.
+				isCompatybile=TypeSAW.isCompatibleDevice(TypeSAW.devToString(SAW6000.DevType));
+				if (!isCompatybile)
+				{
+					MessageBox.Show(Program.LanguageSET.GetString("msg_not_compatible"));
+				}
 				if (DisplayedProject != null)
 				{
 					DisplayedProject.clearSaved();
@@ -557,7 +566,8 @@ namespace SAW
 
 		/// <summary>
 		/// Sends at most one 256-byte audio page per call. It returns 1 when a page went out and
-		/// another "W" reply will call back. It returns 0 when no unsaved, defined sound is left.
+		/// another "W" reply will call back. It returns 0 when no unsaved, defined sound is left,
+		/// and -1 when a sound's data cannot be opened, which abandons the write.
 		/// Sounds already marked SavedInDevice, and slots whose SoundNr is not index+1, are
 		/// skipped.
 		/// </summary>
@@ -602,10 +612,11 @@ namespace SAW
                                 else // nie mo¿na otworzyæ
                                 {
                                     MessageBox.Show(Program.LanguageSET.GetString("msg_cant_find_tmps") + PDEF + " , " + Tools.dumpFile());
-                                    // A missing or unopenable source leaves the loop. The method
-                                    // then returns 0, and the write chain goes on to saving the
-                                    // volume.
-                                    break;
+                                    // A missing or unopenable source abandons the write: -1, and
+                                    // the volume is not saved nor the projects synchronized.
+                                    Process = CProc.NONE;
+                                    WaitForm.Close();
+                                    return -1;
                                 }
                             }
 
@@ -618,7 +629,9 @@ namespace SAW
                             {
 
                                 MessageBox.Show(Program.LanguageSET.GetString("msg_cant_open_tmp") + P1);
-                                break;
+                                Process = CProc.NONE;
+                                WaitForm.Close();
+                                return -1;
                             }
                             PageCount = 0;
                             WaitForm.progressBarProgram.Value = 0;
@@ -679,6 +692,7 @@ namespace SAW
             // Any timeout abandons the running operation. Only playback timeouts keep the window
             // open. Any other command closes the form.
             Process=CProc.NONE;
+            if (TempFile!=null) { TempFile.Close(); TempFile=null; }
             switch (request.Command)
             {
                 case "PLAY":
@@ -883,6 +897,8 @@ namespace SAW
 			int index=listViewSequences.SelectedItems[0].Index;
 			if (index==0) return;
 			if (listViewSequences.Items[index].SubItems[2].Text=="-") return;
+			// An empty slot above is not swapped downward, as moving down forbids too.
+			if (listViewSequences.Items[index-1].SubItems[2].Text=="-") return;
 			// zamiana indeksów
 			DisplayedProject.SequenceHeaders[index-1].SeqNr++;
 			DisplayedProject.SequenceHeaders[index].SeqNr--;
@@ -1112,6 +1128,7 @@ namespace SAW
 			btnAmplify.Checked=!btnAmplify.Checked;
 			if (!isConnected())
 			{
+				btnAmplify.Checked=!btnAmplify.Checked;
 				MessageBox.Show(Program.LanguageSET.GetString("msg_not_connect_full_volume"),"SAW",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			} 
 			else if (!btnAmplify.Checked)
@@ -1124,7 +1141,8 @@ namespace SAW
 				{
 					Process=CProc.UNLOCKING_FULL_PWR;
 					CP.StrongPwrEnable();
-				}
+				} else
+					btnAmplify.Checked=false;
 			}
 			adjustGUI();
 		}
@@ -1372,11 +1390,12 @@ namespace SAW
 
 			Console.Beep();
 			MessageBox.Show(Program.LanguageSET.GetString("msg_was_disconnected"),"SAW",MessageBoxButtons.OK);
-			// Cleanup closes the dump file and the wait dialog, so an interrupted read or write
-			// does not leave the modal dialog open.
+			// Cleanup closes the dump file, the sound being streamed and the wait dialog, so an
+			// interrupted read or write does not leave the modal dialog open nor resume later.
 			btnConnect.Image=btnDisconnectIcon;
 			if (DumpFile!=null)
 				DumpFile.Close();
+			if (TempFile!=null) { TempFile.Close(); TempFile=null; }
 			if (tmrWait!=null) tmrWait.Stop();
 			if (WaitForm!=null) WaitForm.Close();
 			btnConnect.Image=btnDisconnectIcon;
@@ -1413,15 +1432,9 @@ namespace SAW
 					IsConectedButton = true;
 					GetInfoFromSAW(CProcF.NONE);
 					btnConnect.Image=btnConnectIcon;
-					string DType=TypeSAW.devToString(SAWProject.DevType); // konwersja na tekst
-					isCompatybile=TypeSAW.isCompatibleDevice(DType);
 				}
 				backShadow();
 				setMasterCheckboxChecked();
-				if (!isCompatybile&is_connected)
-				{
-					MessageBox.Show(Program.LanguageSET.GetString("msg_not_compatible"));
-				}
 			} else
 			{
 				CP.Device.Disconnect();
@@ -1914,7 +1927,7 @@ namespace SAW
 
             // Right-aligns the language popup with the language button.
             selLang.Left = Left + btnLang.Left + btnLang.Width - selLang.Width;
-            selLang.Top = btnLang.Top + btnLang.Top;
+            selLang.Top = Top + btnLang.Top;
             makeShadow();
 
             if (selLang.ShowDialog(this) == DialogResult.OK)
@@ -1924,6 +1937,7 @@ namespace SAW
                 adjustGUI();
             }
             backShadow();
+            selLang.Dispose();
         }
 
         private void makeShadow()

@@ -321,14 +321,15 @@ namespace SAW
             StreamReader reader2 = process.StandardError;
 
             // Waits at most 2 s. A sox process still running after that is treated as a failed
-            // conversion and killed.
-            process.WaitForExit(2000);
-            string result1 = reader2.ReadToEnd();
-            string result2 = reader1.ReadToEnd();
+            // conversion and killed; its output is read only once it has exited.
+            bool exited = process.WaitForExit(2000);
+            string result1 = exited ? reader2.ReadToEnd() : "";
+            string result2 = exited ? reader1.ReadToEnd() : "";
             
             //info from sox process
-            if (process.HasExited)
+            if (exited)
             {
+                process.Close();
                 // Conversion counts as successful when sox printed nothing, or when its error
                 // stream contains "WARN". Warnings are accepted.
                 if ((result1.Length == 0 && result2.Length == 0) || result1.Contains("WARN"))

@@ -96,7 +96,8 @@ namespace SAW
 
         private void listViewSirens_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Convert.ToInt16(e.KeyChar) == 13) btnPlaySiren_Click(sender, null);
+            // Enter plays only while the play button is enabled, that is, while connected.
+            if (Convert.ToInt16(e.KeyChar) == 13 && btnPlaySiren.Enabled) btnPlaySiren_Click(sender, null);
             if (Convert.ToInt16(e.KeyChar) == 27) btnBack_Click(sender, null);
         }
 

@@ -1221,7 +1221,7 @@ namespace SAW
 			words.Add(word);
 			word = new Word() { key = "message_fileconversionerror", value = "Błąd konwersji pliku!" };
 			words.Add(word);
-			word = new Word() { key = "message_filelengthclipping", value = "Dźwięk jest dłuższy niż ilość dostępnego miejsca!nPlik zostanie skrócony." };
+			word = new Word() { key = "message_filelengthclipping", value = "Dźwięk jest dłuższy niż ilość dostępnego miejsca!\nPlik zostanie skrócony." };
 			words.Add(word);
 			word = new Word() { key = "message_filereaderror", value = "Błąd odczytu pliku!" };
 			words.Add(word);

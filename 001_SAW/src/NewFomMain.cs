@@ -76,7 +76,7 @@ namespace SAW
             // Right-aligns the picker with btnLang, e.g. 200 + 998 + 92 − 300 = 990 for a 300-wide
             // picker.
             fm.Left = this.Left + btnLang.Left + btnLang.Width - fm.Width;
-            fm.Top = btnLang.Top + btnLang.Top;
+            fm.Top = this.Top + btnLang.Top;
             makeShadow();
             if (fm.ShowDialog(this) == DialogResult.OK)
             {
@@ -85,6 +85,7 @@ namespace SAW
             }
             // Runs whether the dialog returns OK or not, so the dimming never stays.
             backShadow();
+            fm.Dispose();
         }
 
         private void btnLang_Load(object sender, EventArgs e)

@@ -53,6 +53,7 @@ namespace SAW
             g.DrawLine(pen, x - btWidth, y, x - btWidth - cor, y - btHeight);
             g.DrawLine(pen, x - btWidth - cor, y - btHeight, 0, y - btHeight);
             g.DrawLine(pen, 0, y - btHeight, 0, 0);
+            pen.Dispose();
         }
 
         /// <summary>

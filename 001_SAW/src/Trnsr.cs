@@ -47,12 +47,17 @@ namespace SAW
         private static void addLog(string key, string cu)
         {
             // File.AppendAllText opens the file, appends and closes it again on every call. It
-            // creates the file when it is missing, but not its folder. An I/O or permission error
-            // is not caught here or in GetString, so it reaches whoever asked for the text. Two
-            // threads that miss at the same moment can collide on the file, and one of the calls
-            // can then throw IOException. Tools.translateLogs() is called again on every miss, so
-            // the path it returns is used as it is at that moment.
-            System.IO.File.AppendAllText(Tools.translateLogs(), cu + " > " + key + "\r\n");
+            // creates the file when it is missing, but not its folder. An I/O or permission error,
+            // or two threads that miss at the same moment colliding on the file, only loses the
+            // line: the text lookup goes on. Tools.translateLogs() is called again on every miss,
+            // so the path it returns is used as it is at that moment.
+            try
+            {
+                System.IO.File.AppendAllText(Tools.translateLogs(), cu + " > " + key + "\r\n");
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -977,7 +982,7 @@ namespace SAW
             System.Collections.Hashtable hmessage_filelengthclipping = new System.Collections.Hashtable();
             hmessage_filelengthclipping.Add("en-US", "The audio is longer than available memory! Record will be shorten.");
             hmessage_filelengthclipping.Add("en-GB", "The audio is longer than available memory! Record will be shorten.");
-            hmessage_filelengthclipping.Add("pl-PL", "Dźwięk jest dłuższy niż ilość dostępnego miejsca!nPlik zostanie skrócony.");
+            hmessage_filelengthclipping.Add("pl-PL", "Dźwięk jest dłuższy niż ilość dostępnego miejsca!\nPlik zostanie skrócony.");
             hmessage_filelengthclipping.Add("de-DE", "Der Ton ist länger als der verfügbare Speicherplatz! NDie Datei wird gekürzt.");
             hmessage_filelengthclipping.Add("fr-FR", "Le son est plus long que l'espace disponible! Le fichier NT sera raccourci.");
             hmessage_filelengthclipping.Add("it-IT", "Il suono è più lungo dello spazio disponibile! Il file sarà abbreviato.");

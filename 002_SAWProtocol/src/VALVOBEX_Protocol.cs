@@ -44,8 +44,8 @@ namespace SAWProtocol
         public const string CMD_SequenceResp    = "STARTED\n";
 
         /// <summary>
-        /// No branch matches this text directly. An error reply is handled by the catch-all branch
-        /// of the receive handler.
+        /// A command whose own branch does not take this reply ends with it as a failure: the
+        /// receive handler raises ResponseTimeout, not ResponseOK.
         /// </summary>
         public const string CMD_Error           = "ERR\n";
 
@@ -259,8 +259,9 @@ namespace SAWProtocol
             // false is returned with no handler attached.
             if (Device.IsDeviceConnected)
             {
-                // The handler is added on every successful Connect, so connecting twice without a
-                // new device object delivers each report twice.
+                // Removed first, so connecting again on the same device object still delivers each
+                // report once.
+                Device.DataReceived -= new UsbHidDevice.DataReceivedDelegate(DeviceDataReceived);
                 Device.DataReceived += new UsbHidDevice.DataReceivedDelegate(DeviceDataReceived);
                 return true;
             }
@@ -273,7 +274,7 @@ namespace SAWProtocol
             try
             {
                 // Any exception during disconnection is reported as false. The received-data
-                // handler stays attached either way.
+                // handler stays attached; Connect does not attach it twice.
                 Device.Disconnect();
                 return true;
             }
@@ -1092,7 +1093,15 @@ namespace SAWProtocol
                 if (ResponseOK != null)
                     ResponseOK(this, null);
             }
+            else if (string_response == Commands.CMD_Error)
+            {
+                StopTimeoutTimer();
 
+                request.response = recvbuffer;
+
+                if (ResponseTimeout != null)
+                    ResponseTimeout(this, null);
+            }
             else 
             {
                 StopTimeoutTimer();

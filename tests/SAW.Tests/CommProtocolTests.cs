@@ -12,12 +12,14 @@ namespace SAW.Tests
         private readonly Form form = new Form();
         private readonly CommProtocol cp;
         private int replies;
+        private int failures;
 
         public CommProtocolTests()
         {
             IntPtr handle = form.Handle;
             cp = new CommProtocol(form);
             cp.ResponseOK += (s, e) => replies++;
+            cp.ResponseTimeout += (s, e) => failures++;
             Assert.True(cp.Connect());
         }
 
@@ -76,11 +78,29 @@ namespace SAW.Tests
         }
 
         [Fact]
-        public void ReplyToAnUnknownCommandTakesTheCatchAllBranch()
+        public void ErrorReplyFailsTheCommandAndOtherRepliesTakeTheCatchAllBranch()
         {
-            Send(() => cp.SendCustomCommand("BOGUS"));
-            Assert.Equal(64, cp.request.response.Length);
+            int before = replies;
+            cp.SendCustomCommand("BOGUS");
+            Ui.PumpUntil(() => failures == 1);
+            Assert.Equal(before, replies);
             Assert.Equal("ERR\n", Reply());
+
+            Assert.Equal("RE2==12", Send(() => cp.ReadMaster()));
+            Assert.Equal(64, cp.request.response.Length);
+            Assert.Equal(1, failures);
+        }
+
+        [Fact]
+        public void ReconnectingDeliversEachReplyOnce()
+        {
+            cp.Disconnect();
+            Assert.True(cp.Connect());
+            int before = replies;
+            Send(() => cp.PlayMessage(1));
+            DateTime settled = DateTime.Now.AddMilliseconds(500);
+            while (DateTime.Now < settled) Application.DoEvents();
+            Assert.Equal(before + 1, replies);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -208,6 +209,13 @@ namespace SAW.Tests
             Click("btnDown");
             Assert.Equal("1", Rows.Items[0].SubItems[1].Text);
             Assert.Equal("2", Rows.Items[1].SubItems[1].Text);
+
+            EditRow(3, 4, 1m);
+            Rows.Items[3].Selected = true;
+            Click("btnUp");
+            Assert.Equal("-", Rows.Items[2].SubItems[1].Text);
+            Assert.Equal(4, main.DisplayedProject.SequenceHeaders[3].SeqNr);
+            Assert.Equal(0xFF, main.DisplayedProject.SequenceHeaders[2].SeqNr);
         }
 
         [Fact]
@@ -224,6 +232,24 @@ namespace SAW.Tests
             Click("btnPLAY2");
             WaitForReply();
             Assert.Equal("STOP", main.CP.request.Command);
+        }
+
+        [Fact]
+        public void EnterInTheSirensListPlaysNothingOffline()
+        {
+            Exception offline = null;
+            dialog = form =>
+            {
+                if (!(form is FormSirens)) return false;
+                ListView sirens = Ui.Find<ListView>(form, "listViewSirens");
+                sirens.Items[2].Selected = true;
+                try { typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sirens, new object[] { new KeyPressEventArgs('\r') }); }
+                catch (Exception e) { offline = e; }
+                form.Close();
+                return true;
+            };
+            Click("btnSirens");
+            Assert.Null(offline);
         }
 
         [Fact]
@@ -292,11 +318,20 @@ namespace SAW.Tests
         [Fact]
         public void FullLoudnessAsksThenUnlocksThePower()
         {
+            ButtonAlpha amplify = Ui.Find<ButtonAlpha>(main, "btnAmplify");
+            Click("btnAmplify");
+            Assert.Contains(Text("msg_not_connect_full_volume"), answer.Messages);
+            Assert.False(amplify.Checked);
             Connect();
+            answer.Reply = text => DialogResult.No;
+            Click("btnAmplify");
+            Assert.False(amplify.Checked);
+            answer.Reply = text => DialogResult.Yes;
             Click("btnAmplify");
             WaitForReply();
             Assert.Contains(Text("mst_alert_full_volume"), answer.Messages);
             Assert.Equal("PWMLVL7", main.CP.request.Command + main.CP.request.Parameter);
+            Assert.True(amplify.Checked);
         }
 
         [Fact]
@@ -447,6 +482,28 @@ namespace SAW.Tests
         }
 
         [Fact]
+        public void ReplacingAMessageIsAnEditThatClosingAsksToSave()
+        {
+            PutMessage(new byte[300]);
+            string wav = MakeWav(0.25);
+            dialog = form =>
+            {
+                if (Ui.PickFile(form, wav)) return true;
+                if (!(form is FormMessages)) return false;
+                Ui.Click(form, "btnUndo");
+                Ui.Click(form, "btnAddMessage");
+                form.Close();
+                return true;
+            };
+            Click("btnMessages");
+            Assert.Equal(1, main.DisplayedProject.cntVoiceMsg());
+            dialog = form => form is FormYesCancelSave && Press(form, "btnCancel");
+            main.Close();
+            Application.DoEvents();
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
         public void FileThatSoxRefusesGivesNoHeader()
         {
             string notAudio = Path.GetTempFileName();
@@ -487,6 +544,40 @@ namespace SAW.Tests
             };
             Click("btnMessages");
             Assert.Equal("PLAY01", played);
+        }
+
+        [Fact]
+        public void ProgrammingCutByADisconnectStartsTheMessageAgain()
+        {
+            byte[] data = Enumerable.Range(0, 600).Select(i => (byte)(i * 3)).ToArray();
+            Connect();
+            EditRow(0, 1, 1m);
+            PutMessage(data);
+            main.CP.ResponseOK += (s, e) =>
+            {
+                if (main.WriteContent == FormMain.WCon.DATA_STREAM) main.CP.Device.Disconnect();
+            };
+            Click("btnToSAW");
+            Assert.Contains(Text("msg_was_disconnected"), answer.Messages);
+            Assert.False(main.ProjectsSynchronized);
+            Connect();
+            ProgramSounder();
+            main.CP.ReadPage(16);
+            WaitForReply();
+            Assert.Equal(data.Take(256), main.CP.request.response);
+        }
+
+        [Fact]
+        public void ProgrammingStopsWhenAMessagesDataIsGone()
+        {
+            Connect();
+            EditRow(0, 1, 1m);
+            File.Delete(PutMessage(new byte[300]).DataFileName);
+            Click("btnToSAW");
+            Assert.Contains(answer.Messages, m => m.StartsWith(Text("msg_cant_find_tmps")));
+            Assert.False(main.ProjectsSynchronized);
+            Assert.Equal(FormMain.CProc.NONE, main.Process);
+            Assert.NotEqual("SAVVOL", main.CP.request.Command);
         }
 
         [Fact]

@@ -71,5 +71,21 @@ namespace SAW.Tests
                 Thread.CurrentThread.CurrentCulture = old;
             }
         }
+
+        [Fact]
+        public void TextLookupMissesStillAnswerWhenTheLogCannotBeWritten()
+        {
+            string log = Tools.translateLogs();
+            System.IO.Directory.CreateDirectory(log);
+            try
+            {
+                Assert.Equal(Trnsr.fS(), Trnsr.GetString("no_such_key"));
+                Assert.Equal("old", Trnsr.GetString("no_such_key", "old"));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(log);
+            }
+        }
     }
 }
