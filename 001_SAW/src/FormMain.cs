@@ -1128,7 +1128,6 @@ namespace SAW
 			btnAmplify.Checked=!btnAmplify.Checked;
 			if (!isConnected())
 			{
-				btnAmplify.Checked=!btnAmplify.Checked;
 				MessageBox.Show(Program.LanguageSET.GetString("msg_not_connect_full_volume"),"SAW",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			} 
 			else if (!btnAmplify.Checked)

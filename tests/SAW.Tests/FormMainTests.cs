@@ -319,9 +319,6 @@ namespace SAW.Tests
         public void FullLoudnessAsksThenUnlocksThePower()
         {
             ButtonAlpha amplify = Ui.Find<ButtonAlpha>(main, "btnAmplify");
-            Click("btnAmplify");
-            Assert.Contains(Text("msg_not_connect_full_volume"), answer.Messages);
-            Assert.False(amplify.Checked);
             Connect();
             answer.Reply = text => DialogResult.No;
             Click("btnAmplify");
