@@ -1914,7 +1914,7 @@ namespace SAW
 
 		private void grafikaToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-            NewFomMain ng=new NewFomMain();
+            NewFormMain ng=new NewFormMain();
 			Hide();
 			ng.ShowDialog(this);
 			Show();

@@ -7,7 +7,7 @@ using System.Resources;
 
 namespace SAW
 {
-    public partial class NewFomMain : Form
+    public partial class NewFormMain : Form
     {
         private int mouse_x;
 
@@ -18,7 +18,7 @@ namespace SAW
 
         private int offset_y;
 
-        public NewFomMain()
+        public NewFormMain()
         {
             InitializeComponent();
         }
@@ -42,7 +42,7 @@ namespace SAW
             btnAmplify.AddOver(pctrLogoTop);
         }
         #endregion
-        private void NewMianForm_Load(object sender, EventArgs e)
+        private void NewFormMain_Load(object sender, EventArgs e)
         {
             this.ControlBox = false;
             setOvers();

@@ -1,6 +1,6 @@
 namespace SAW
 {
-	public partial class NewFomMain
+	public partial class NewFormMain
 	{
 		#region Private Fields
 
@@ -38,7 +38,7 @@ namespace SAW
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewFomMain));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewFormMain));
 			this.labelDebug = new System.Windows.Forms.Label();
             this.lblMainTitle = new System.Windows.Forms.Label();
 			this.statusLine = new System.Windows.Forms.PictureBox();
@@ -622,7 +622,7 @@ namespace SAW
 			this.buttonAlpha6.Size = new System.Drawing.Size(92, 92);
 			this.buttonAlpha6.TabIndex = 42;
 			// 
-			// NewFomMain
+			// NewFormMain
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackgroundImage = global::SAW.images.main_bkgnd;
@@ -665,10 +665,10 @@ namespace SAW
 			this.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
-			this.Name = "NewFomMain";
+			this.Name = "NewFormMain";
 			this.ShowIcon = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Load += new System.EventHandler(this.NewMianForm_Load);
+			this.Load += new System.EventHandler(this.NewFormMain_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.evtMouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.evtMouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.evtMouseUp);
