@@ -95,7 +95,7 @@ namespace SAW
 		/// string ==. A real translation equal to this string would therefore be indistinguishable
 		/// from a missing one, and the two-argument overload would return its fallback instead.
 		/// </summary>
-		public static String fS()
+		public static String missingText()
         {
 			return "#-#-#-#-#";
         }
@@ -104,13 +104,13 @@ namespace SAW
 		/// thread, so code running on a thread with a different culture gets the texts of that
 		/// culture's language.
 		/// </summary>
-		public static String cU()
+		public static String cultureName()
         {
 			return System.Threading.Thread.CurrentThread.CurrentCulture.Name;
         }
 		/// <summary>
 		/// Returns the text for key in the first language whose name contains the thread's culture
-		/// name, or the fS() marker when nothing matches. Only that one language's list is
+		/// name, or the missingText() marker when nothing matches. Only that one language's list is
 		/// searched, and there is no fallback to another language. For example, culture "de-DE"
 		/// matches "de-DE". The neutral culture "en" is contained in "en-US", which comes before
 		/// "en-GB" in the default list, so it gets the en-US texts. Culture "de-AT" is contained in
@@ -118,11 +118,11 @@ namespace SAW
 		/// </summary>
 		public string GetString(string key)
 		{
-			String cu_n = cU();
+			String cu_n = cultureName();
 			// Requires InitLanguages or init to have run first. On a fresh instance LanguagesD is
 			// null and Count throws NullReferenceException.
 			int w_leng = this.LanguagesD.Count;
-			string value = fS();
+			string value = missingText();
             for (int i = 0; i < w_leng; i++)
             {
                 // String.Contains is ordinal and case-sensitive here. A name must contain the
@@ -157,7 +157,7 @@ namespace SAW
 		public string GetString(string key,string old)
         {
 			string text = GetString(key);
-			if (text == fS())
+			if (text == missingText())
 				return old;
 			else
 				return text;
@@ -248,7 +248,7 @@ namespace SAW
 		/// en-GB, pl-PL, de-DE, fr-FR, it-IT, ru-RU. Because GetString takes the first name that
 		/// contains the culture name, this order decides which list a neutral or partial culture
 		/// name resolves to. The lists do not all hold the same keys. A key added to one list is
-		/// not present in the others, and looking it up under another culture returns the fS()
+		/// not present in the others, and looking it up under another culture returns the missingText()
 		/// marker.
 		/// </summary>
 		public static List<Language> setDefaultLanguages()

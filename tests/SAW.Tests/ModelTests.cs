@@ -59,12 +59,12 @@ namespace SAW.Tests
                 set.init();
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
                 Assert.StartsWith("Skorygowano", set.GetString("msg_timepause1"));
-                Assert.Equal(Languages.fS(), set.GetString("no_such_key"));
+                Assert.Equal(Languages.missingText(), set.GetString("no_such_key"));
                 Assert.Equal("old", set.GetString("no_such_key", "old"));
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 Assert.Equal("old", set.GetString("msg_timepause1", "old"));
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-AT");
-                Assert.Equal(Languages.fS(), set.GetString("btn_ok_text"));
+                Assert.Equal(Languages.missingText(), set.GetString("btn_ok_text"));
             }
             finally
             {
@@ -79,8 +79,8 @@ namespace SAW.Tests
             System.IO.Directory.CreateDirectory(log);
             try
             {
-                Assert.Equal(Trnsr.fS(), Trnsr.GetString("no_such_key"));
-                Assert.Equal("old", Trnsr.GetString("no_such_key", "old"));
+                Assert.Equal(Translator.missingText(), Translator.GetString("no_such_key"));
+                Assert.Equal("old", Translator.GetString("no_such_key", "old"));
             }
             finally
             {

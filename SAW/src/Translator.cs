@@ -10,7 +10,7 @@ namespace SAW
     /// table txts, filled by init. The class is not declared static, so creating an instance
     /// compiles, but the instance holds nothing of its own.
     /// </summary>
-    public class Trnsr
+    public class Translator
     {
         /// <summary>
         /// Returns the marker that stands for a missing text. It is nine characters long, five '#'
@@ -18,12 +18,12 @@ namespace SAW
         /// miss only by comparing against it. Changing the literal changes both at once, because
         /// both read it through this method.
         /// </summary>
-        public static string fS()
+        public static string missingText()
         {
             return "#-#-#-#-#";
         }
 
-        public static string cU()
+        public static string cultureName()
         {
             // Uses the thread's CurrentCulture, not CurrentUICulture. Setting only
             // CurrentUICulture therefore does not switch the texts returned here. The culture is
@@ -70,7 +70,7 @@ namespace SAW
         /// </summary>
         public static string GetString(string key)
         {
-            string cu = cU();
+            string cu = cultureName();
 
             if (txts.Contains(key))
             {
@@ -97,7 +97,7 @@ namespace SAW
             // Every path of this overload ends in either a stored string or the marker. Callers
             // can assign the result to a control's Text without a null check, but they then show
             // the marker when the entry is absent.
-            return fS();
+            return missingText();
         }
 
         /// <summary>
@@ -112,14 +112,14 @@ namespace SAW
             // The miss test compares values, because C# == on strings compares content, not
             // references. The consequence is that a stored text equal to the marker "#-#-#-#-#" is
             // treated as missing here. GetString(key) finds that text and writes no log line, but
-            // this overload still returns the fallback. Any stored text must differ from what fS
+            // this overload still returns the fallback. Any stored text must differ from what missingText
             // returns for this test to mean "not found".
-            return (res == fS())? old : res;
+            return (res == missingText())? old : res;
         }
 
         /// <summary>
         /// Created by the static field initializer as part of type initialization, before any
-        /// static method of Trnsr runs. init can therefore call Add without a null check. It maps
+        /// static method of Translator runs. init can therefore call Add without a null check. It maps
         /// each text key to an inner Hashtable of culture name to text. Keys are compared as
         /// ordinal, case-sensitive strings by the default Hashtable comparer.
         /// </summary>
