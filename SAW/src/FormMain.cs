@@ -39,7 +39,7 @@ namespace SAW
 		/// those runs at a time.
 		/// </summary>
 		private static int PageCount;
-		private bool isCompatybile;
+		private bool isCompatible;
 		private string[] MasterCheckLabel;
 		public RCon ReadContent = RCon.NONE;
 		public WCon WriteContent = WCon.NONE;
@@ -56,7 +56,7 @@ namespace SAW
 		private Image btnPlayIcon = images.play;
 		private Image btnStopIcon = images.stop;
 		private bool is_change = false;
-		private bool IsConectedButton = false;
+		private bool IsConnectedButton = false;
 
 		public FormMain()
 		{
@@ -312,8 +312,8 @@ namespace SAW
 				}
 				SAW6000.LoadData(request.response);
 				// The device's own type, known only now, decides whether it is compatible.
-				isCompatybile=TypeSAW.isCompatibleDevice(TypeSAW.devToString(SAW6000.DevType));
-				if (!isCompatybile)
+				isCompatible=TypeSAW.isCompatibleDevice(TypeSAW.devToString(SAW6000.DevType));
+				if (!isCompatible)
 				{
 					MessageBox.Show(Program.LanguageSET.GetString("msg_not_compatible"));
 				}
@@ -779,7 +779,7 @@ namespace SAW
                 {
                     IsBtnPlaying = false;
                     btnPLAY2.Image = images.play;
-                    UnLockButonPlay();
+                    UnlockButtonPlay();
                 }
             }
 
@@ -1019,7 +1019,7 @@ namespace SAW
 			makeShadow();
             FormProjectInfo pi=new FormProjectInfo(DisplayedProject, SAW6000, WindowType.SAVE);
 			backShadow();
-			return pi.succes_save;
+			return pi.success_save;
 		}
 
 		private void zapiszToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1216,7 +1216,7 @@ namespace SAW
 			}
 			else try
 				{
-					if (!TypeSAW.copmProjDev(type_saw,SAW6000.DevType)) 
+					if (!TypeSAW.compProjDev(type_saw,SAW6000.DevType)) 
 					{
 						return Program.LanguageSET.GetString("msg_saw_not_compatibile");
 					}
@@ -1398,7 +1398,7 @@ namespace SAW
 			if (tmrWait!=null) tmrWait.Stop();
 			if (WaitForm!=null) WaitForm.Close();
 			btnConnect.Image=btnDisconnectIcon;
-			IsConectedButton = false;
+			IsConnectedButton = false;
 		}
 
 		private void initCP()
@@ -1414,7 +1414,7 @@ namespace SAW
 
 		private void btnConnect_Clicked(object sender, System.EventArgs e)
 		{
-			if (!IsConectedButton)
+			if (!IsConnectedButton)
 			{
 				if (isConnected()) return;
 				makeShadow();
@@ -1428,7 +1428,7 @@ namespace SAW
 					// disconnect path detaches it again.
 					CP.Device.OnDisConnected+=new UsbHidDevice.DisConnectedDelegate(USBDeviceDisconnected);
 					btnConnect.Enabled = true;
-					IsConectedButton = true;
+					IsConnectedButton = true;
 					GetInfoFromSAW(CProcF.NONE);
 					btnConnect.Image=btnConnectIcon;
 				}
@@ -1443,7 +1443,7 @@ namespace SAW
 					btnConnect.Image=btnDisconnectIcon;
 					checkBoxAlpha1.Visible = false;
 					labelMaster.Visible = false;
-					IsConectedButton = false;
+					IsConnectedButton = false;
 				}
 			}
 		}
@@ -1516,8 +1516,8 @@ namespace SAW
                         MasterLabelEnabled = false;
                 } else { MasterLabelEnabled = false; setMasterCheckboxVisibility(false);  }
 				connectVersion.Text=sb.ToString();
-				bool is_compatible=!TypeSAW.copmProjDev(type_saw,SAW6000.DevType);
-				if (!TypeSAW.copmProjDev(type_saw,SAW6000.DevType))
+				bool is_compatible=!TypeSAW.compProjDev(type_saw,SAW6000.DevType);
+				if (!TypeSAW.compProjDev(type_saw,SAW6000.DevType))
 				{
 
 				}
@@ -1692,7 +1692,7 @@ namespace SAW
 				msg=Program.LanguageSET.GetString("tt_language");
 			} else if (sender==btnConnect)
 			{
-                if (IsConectedButton)
+                if (IsConnectedButton)
                 {
                     if (isConnected())
                     {
@@ -2035,7 +2035,7 @@ namespace SAW
 				{
 					Program.MainRef.CP.StopSound();
 					tmrPlaying.Stop();
-					UnLockButonPlay();
+					UnlockButtonPlay();
 					IsBtnPlaying = false;
 					btnPLAY2.Image = btnPlayIcon;
 
@@ -2115,13 +2115,13 @@ namespace SAW
 
         private void tmrPlaying_Tick(object sender, EventArgs e)
         {
-            UnLockButonPlay();
+            UnlockButtonPlay();
             IsBtnPlaying = false;
             btnPLAY2.Image = images.play;
             tmrPlaying.Stop();
         }
 
-		private void UnLockButonPlay()
+		private void UnlockButtonPlay()
 		{
 			btnAbout.Enabled = true;
 			btnAllToComputer.Enabled = true;

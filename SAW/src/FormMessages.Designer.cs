@@ -41,7 +41,7 @@ namespace SAW
             this.labelBookedSpace = new System.Windows.Forms.Label();
             this.labelFreeSpace = new System.Windows.Forms.Label();
             this.lblMemFree = new System.Windows.Forms.Label();
-            this.openFileDialogMesseges = new System.Windows.Forms.OpenFileDialog();
+            this.openFileDialogMessages = new System.Windows.Forms.OpenFileDialog();
             this.btnUndo = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -259,9 +259,9 @@ namespace SAW
             this.lblMemFree.Text = "Pozostało:";
             this.lblMemFree.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             // 
-            // openFileDialogMesseges
+            // openFileDialogMessages
             // 
-            this.openFileDialogMesseges.Filter = "Sound files (*.wav)|*.wav";
+            this.openFileDialogMessages.Filter = "Sound files (*.wav)|*.wav";
             // 
             // btnUndo
             // 

@@ -12,7 +12,7 @@ namespace SAW
 {
     public partial class FormMessages : Form
     {
-        #region meclarations
+        #region declarations
         public Button btnPlayMessage;
         private Label lblMessagesHeader;
         public ListView listViewMessages;
@@ -25,7 +25,7 @@ namespace SAW
         public Label labelBookedSpace;
         public Label labelFreeSpace;
         private Label lblMemFree;
-        private OpenFileDialog openFileDialogMesseges;
+        private OpenFileDialog openFileDialogMessages;
         public Button btnUndo;
         private Button btnClose;
 
@@ -141,8 +141,8 @@ namespace SAW
         // open file dialog choosing file
         private void btnAddMessage_Click(object sender, EventArgs e)
         {
-            uint MessageStartAddres = 0;
-            int BookinSpaceRest = 0;
+            uint MessageStartAddress = 0;
+            int BookingSpaceRest = 0;
             
             string ConvertedPath;
 
@@ -172,37 +172,37 @@ namespace SAW
                         maxIndex = i;
                     }
                 // calculate end of sound in memory and find free space size
-                MessageStartAddres = (uint)(Program.MainRef.DisplayedProject.SoundHeaders[maxIndex].StartPage + Program.MainRef.DisplayedProject.SoundHeaders[maxIndex].SoundLength / 256);
+                MessageStartAddress = (uint)(Program.MainRef.DisplayedProject.SoundHeaders[maxIndex].StartPage + Program.MainRef.DisplayedProject.SoundHeaders[maxIndex].SoundLength / 256);
                 if (Program.MainRef.DisplayedProject.SoundHeaders[maxIndex].SoundLength % 256 != 0)
-                        MessageStartAddres++;
+                        MessageStartAddress++;
 
                 // Remaining bytes equal (4096 - start page) * 256, which treats the memory as 4096
                 // pages of 256 bytes. For a previous sound ending so the next start is page 20:
                 // 1048320 - 19*256 = 1043456.
-                BookinSpaceRest = (1048320 - (int)(MessageStartAddres - 1) * 256);
+                BookingSpaceRest = (1048320 - (int)(MessageStartAddress - 1) * 256);
             }
             else
             {
                 // The first message always starts at page 16. The free space is (4096 - 16) * 256
                 // = 1044480 bytes, the same result the formula above gives for page 16.
-                MessageStartAddres = 16;
-                BookinSpaceRest = 1044480;
+                MessageStartAddress = 16;
+                BookingSpaceRest = 1044480;
             }
 
             // no more free space
-            if (BookinSpaceRest <= 0)
+            if (BookingSpaceRest <= 0)
             {
                 MessageBox.Show(Program.LanguageSET.GetString("message_memoryfull"), "SAW", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            openFileDialogMesseges.InitialDirectory = Tools.Path_Sounds;
+            openFileDialogMessages.InitialDirectory = Tools.Path_Sounds;
 
-            if (openFileDialogMesseges.ShowDialog() == DialogResult.OK)
+            if (openFileDialogMessages.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    ConvertedPath = ConvertkWav(openFileDialogMesseges.FileName);
+                    ConvertedPath = ConvertWav(openFileDialogMessages.FileName);
                 }
                 catch (Exception)
                 {
@@ -216,7 +216,7 @@ namespace SAW
                 return;
             }
 
-            // An empty path means conversion failed. ConvertkWav has already shown its own
+            // An empty path means conversion failed. ConvertWav has already shown its own
             // messages by then.
             if (ConvertedPath.Length == 0)
             {
@@ -225,13 +225,13 @@ namespace SAW
             }
 
 
-            uint VoiceLigth;
+            uint VoiceLength;
             try
             {
                 FileInfo fn = new FileInfo(ConvertedPath);
                 // After conversion to 8-bit mono at 16 kHz, one byte is one sample, so the file
                 // size in bytes is also the length in samples. 16000 bytes last 1 s.
-                VoiceLigth = (uint)fn.Length;
+                VoiceLength = (uint)fn.Length;
             }
             catch (Exception)
             {
@@ -241,8 +241,8 @@ namespace SAW
             //object header set
             Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].SoundNr = (byte)(SoundCounter+1);
             // The start page must fit a ushort. Pages up to 4095 always do.
-            Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].StartPage = (ushort)(MessageStartAddres);
-            Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].Description = openFileDialogMesseges.SafeFileName;
+            Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].StartPage = (ushort)(MessageStartAddress);
+            Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].Description = openFileDialogMessages.SafeFileName;
             Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].BPS = 16;
             Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].DataID = 0;
              Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].DataFileName = ConvertedPath;
@@ -250,15 +250,15 @@ namespace SAW
 
 
             // A sound larger than the remaining space is stored with a shortened SoundLength. The
-            // converted file on disk keeps its full size. BookinSpaceRest is always positive here.
-            if (BookinSpaceRest < VoiceLigth)
+            // converted file on disk keeps its full size. BookingSpaceRest is always positive here.
+            if (BookingSpaceRest < VoiceLength)
             {
-                Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].SoundLength = (uint)BookinSpaceRest;
+                Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].SoundLength = (uint)BookingSpaceRest;
                 MessageBox.Show(Program.LanguageSET.GetString("message_filelengthclipping"), "SAW", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].SoundLength = VoiceLigth;
+                Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].SoundLength = VoiceLength;
             }
             // info displayed
             listViewMessages.Items[SoundCounter].SubItems[1].Text = Program.MainRef.DisplayedProject.SoundHeaders[SoundCounter].Description;
@@ -272,7 +272,7 @@ namespace SAW
         }
         #endregion
         // convert file on disk to u8
-        private string ConvertkWav(string DestFilePath)
+        private string ConvertWav(string DestFilePath)
         {
             string path;
             string Params;
@@ -293,7 +293,7 @@ namespace SAW
             {
                 // Only the text before the first dot of the chosen name is kept, so "a.b.wav"
                 // gives "Conv1_a.u8". The number grows until a free name is found, up to 999.
-                DestFilePath = path + "\\Conv" + i.ToString() + "_" + openFileDialogMesseges.SafeFileName.Split('.')[0] + ".u8";
+                DestFilePath = path + "\\Conv" + i.ToString() + "_" + openFileDialogMessages.SafeFileName.Split('.')[0] + ".u8";
 
                 if (File.Exists( DestFilePath ))
                 {
@@ -312,7 +312,7 @@ namespace SAW
             procStartInfo.UseShellExecute = false;
 
             // sox paramerter selected b 8 -r 16000 c 1   
-            Params = "\"" + openFileDialogMesseges.FileName + "\" -b " + "8" + " -r " + "16000" + " -c " + "1" + " " + "\"" + DestFilePath + "\"";
+            Params = "\"" + openFileDialogMessages.FileName + "\" -b " + "8" + " -r " + "16000" + " -c " + "1" + " " + "\"" + DestFilePath + "\"";
             procStartInfo.Arguments = Params;
 
             Process process = Process.Start(procStartInfo);
@@ -385,7 +385,7 @@ namespace SAW
 
             double voiceTime;
             double totallyUsed=0;
-            double percentOfTotall;
+            double percentOfTotal;
             for (int i = 0; i < SH.Count(); i++)
             {
                 // Slots are treated as filled from index 0 without gaps. The first slot whose
@@ -401,12 +401,12 @@ namespace SAW
             }
 
             // The percentage is taken of the 1044480-byte message area, not of the whole memory.
-            percentOfTotall = totallyUsed / (double)1044480 * (double)100;
-            labelBookedSpace.Text = (totallyUsed / 16000).ToString("0.0 s") + " (" + percentOfTotall.ToString("0.0") + "%)";
+            percentOfTotal = totallyUsed / (double)1044480 * (double)100;
+            labelBookedSpace.Text = (totallyUsed / 16000).ToString("0.0 s") + " (" + percentOfTotal.ToString("0.0") + "%)";
             // 65.28 s is the 1044480-byte message area played at 16000 bytes per second.
             voiceTime = 65.28 - (double)(totallyUsed) / (double)16000; // memory total - free space
-            percentOfTotall = 100 - percentOfTotall;
-            labelFreeSpace.Text = voiceTime.ToString("0.0 s") + " (" + percentOfTotall.ToString("0.0") + "%)";
+            percentOfTotal = 100 - percentOfTotal;
+            labelFreeSpace.Text = voiceTime.ToString("0.0 s") + " (" + percentOfTotal.ToString("0.0") + "%)";
             
             
         }

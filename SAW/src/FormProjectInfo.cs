@@ -13,7 +13,7 @@ namespace SAW
     /// </summary>
     public partial class FormProjectInfo : Form
     {
-        public bool succes_save = false;
+        public bool success_save = false;
         public bool project_changed = false;
         public Project project_copy = null;
 
@@ -90,7 +90,7 @@ namespace SAW
                     MessageBox.Show(this, Program.LanguageSET.GetString("message_filewriteerror"), "SAW", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                succes_save = true;
+                success_save = true;
             }
             accepted = true;
             Close();
@@ -220,7 +220,7 @@ namespace SAW
             }
 
             // A connected sounder that cannot take this project is named before the details.
-            if (TypeSAW.isValidDevType(device.DevType) && !TypeSAW.copmProjDev(TypeSAW.devToPrj(devType), device.DevType))
+            if (TypeSAW.isValidDevType(device.DevType) && !TypeSAW.compProjDev(TypeSAW.devToPrj(devType), device.DevType))
             {
                 MessageBox.Show(Program.LanguageSET.GetString("message_projectcompatibility"), "SAW", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

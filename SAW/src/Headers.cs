@@ -56,12 +56,12 @@ namespace SAW
         {
             Config &= unchecked((byte)~BitsOfVolume);
         }
-        public void setVolumenFromTrackBar(int track_value)
+        public void setVolumeFromTrackBar(int track_value)
         {
             clearVolume();
             Config |= (byte)((track_value-1) << OffsetVolume);
         }
-        public int getVolueToTrackBar()
+        public int getVolumeToTrackBar()
         {
 
             return (Config >> OffsetVolume) + 1;
@@ -125,7 +125,7 @@ namespace SAW
             MessageTime = 0;
             PauseTime2 = 0;
             Reserved = 0;
-            setVolumenFromTrackBar(8);
+            setVolumeFromTrackBar(8);
         }
         public void SetDefault()
         {

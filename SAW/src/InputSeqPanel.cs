@@ -61,7 +61,7 @@ namespace SAW
             numSirenTime.Value = toSeconds(header.AlarmTime);
             numPause1.Value = toSeconds(header.PauseTime1);
             numPause2.Value = toSeconds(header.PauseTime2);
-            trackBarVolume.Value = header.getVolueToTrackBar();
+            trackBarVolume.Value = header.getVolumeToTrackBar();
             chkAmplify.Checked = header.isAmpl();
             loading = false;
             showTimes();
@@ -114,7 +114,7 @@ namespace SAW
                 header.MessageNr = 0;
                 header.MessageTime = 0;
             }
-            header.setVolumenFromTrackBar(trackBarVolume.Value);
+            header.setVolumeFromTrackBar(trackBarVolume.Value);
             if (chkAmplify.Checked) header.setAmpl(); else header.clearAmpl();
             showTimes();
         }

@@ -145,7 +145,7 @@ namespace SAW
         /// An unknown device gives false instead of throwing. Tone projects accept any listed
         /// device; voice projects accept only voice devices.
         /// </summary>
-        public static bool copmProjDev(string prj_type, string dev_type) // false -> voices error; true ok
+        public static bool compProjDev(string prj_type, string dev_type) // false -> voices error; true ok
         {
             if (!isValidPrjType(prj_type)) { throw new Exception(); }
 
@@ -163,9 +163,9 @@ namespace SAW
             }
         }
 
-        public static bool copmProjDev(string prj_type, UInt16 dev_type)
+        public static bool compProjDev(string prj_type, UInt16 dev_type)
         {
-            return copmProjDev(prj_type, devToString(dev_type));
+            return compProjDev(prj_type, devToString(dev_type));
         }
 
         public static string devToPrj(string dev_type)

@@ -559,14 +559,14 @@ namespace SAWProtocol
             TimeoutTimer.Start();
         }
 
-        public void WriteMaster(string Comand_master_slave)
+        public void WriteMaster(string Command_master_slave)
         {
             tempbuffercounter = 0;
             tempbuffer = new byte[28];
             // The caller passes the whole command text, for example Commands.CMD_Master or
             // Commands.CMD_Slave. Any text is accepted, and a reply to it is handled by the
             // catch-all branch of the receive handler.
-            request = new CommRequest(Comand_master_slave, "");
+            request = new CommRequest(Command_master_slave, "");
             str = request.Command + request.Parameter + "\r";
 
             Array.Clear(sendbuffer, 0, 65);

@@ -14,9 +14,9 @@ namespace SAW.Tests
             Assert.Equal("0x600", TypeSAW.devToString(0x0600));
             Assert.True(TypeSAW.isDevVoice("0x6156"));
             Assert.False(TypeSAW.isDevVoice("0x6151"));
-            Assert.False(TypeSAW.copmProjDev("type_voice", "0x6101"));
-            Assert.True(TypeSAW.copmProjDev("type_tone", "0x6101"));
-            Assert.False(TypeSAW.copmProjDev("type_tone", "0x1234"));
+            Assert.False(TypeSAW.compProjDev("type_voice", "0x6101"));
+            Assert.True(TypeSAW.compProjDev("type_tone", "0x6101"));
+            Assert.False(TypeSAW.compProjDev("type_tone", "0x1234"));
             Assert.True(TypeSAW.isDeleteVoices("type_voice", "type_tone"));
             Assert.False(TypeSAW.isDeleteVoices("type_tone", "type_voice"));
             Assert.Throws<Exception>(() => TypeSAW.isDevVoice("0X6006"));
@@ -35,7 +35,7 @@ namespace SAW.Tests
             SeqHeader seqBack = new SeqHeader(seq.GetBuffer(), 0);
             Assert.True(seq.isEqual(seqBack));
             Assert.Equal(4, seqBack.SeqNr);
-            Assert.Equal(8, seqBack.getVolueToTrackBar());
+            Assert.Equal(8, seqBack.getVolumeToTrackBar());
 
             SndHeader snd = new SndHeader("2", "300", "70000", "0", "16", "what?.wav");
             byte[] buffer = snd.GetBuffer();
