@@ -86,7 +86,7 @@ namespace SAW
 			// Spaces become line breaks so the captions wrap inside the square buttons.
 			btnSirens.Text= Program.LanguageSET.GetString("btn_alarm_text").Replace(' ','\n');
             btnMessages.Text = Program.LanguageSET.GetString("btn_messages_text").Replace(' ', '\n');
-            btnPLAY2.Text = Program.LanguageSET.GetString("btn_play_text").Replace(' ', '\n');
+            btnPlaySeq.Text = Program.LanguageSET.GetString("btn_play_text").Replace(' ', '\n');
             listViewSequences.Columns[0].Text =Program.LanguageSET.GetString("listviewcolumn1_text");
             listViewSequences.Columns[1].Text = Program.LanguageSET.GetString("listviewcolumn2_text");
             listViewSequences.Columns[2].Text = Program.LanguageSET.GetString("listviewcolumn3_text");
@@ -232,10 +232,6 @@ namespace SAW
 				return;
 			}
 			CommRequest request=((CommProtocol)sender).request;
-			String content;
-			Encoding utf8=Encoding.UTF8;
-			content=utf8.GetString(request.response,0,request.response.Count());
-			content=content.TrimEnd('\0');
 			if (Process==CProc.NONE)
 			{
 				switch (request.Command)
@@ -705,9 +701,8 @@ namespace SAW
                     MessageBox.Show(Program.LanguageSET.GetString("msg_cant_open_seq"),"SAW",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 					break;
 				default:
-					Encoding utf8=Encoding.UTF8;
                     MessageBox.Show(Program.LanguageSET.GetString("msg_msg_timeout") + request.Command + "\n" +Program.LanguageSET.GetString("msg_process_broken"),"SAW",MessageBoxButtons.OK,MessageBoxIcon.Error);
-					MessageBox.Show(Program.LanguageSET.GetString("msg_recived") + request.response.Length.ToString() + "B :" + utf8.GetString(request.response,0,request.response.Length) ,"SAW",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					MessageBox.Show(Program.LanguageSET.GetString("msg_recived") + request.response.Length.ToString() + "B :" + Encoding.UTF8.GetString(request.response,0,request.response.Length) ,"SAW",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					Close();
 					break;
             }
@@ -715,13 +710,12 @@ namespace SAW
 
 		public int AnalyzeSounds(byte[] buffer , int part , SndHeader[] SH, bool SavedInSAW)
 		{
-			int x=0;
 			for (int i=0;i<8;i++)
 			{
 				// part 0 fills slots 0-7 and part 1 fills slots 8-15, each from 32 bytes at i*32.
 				SH[i+8*part]=new SndHeader(buffer,i*32,SavedInSAW);
 			}
-			return x;
+			return 0;
 		}
 
 		public void AnalyzeSequences( byte[] buffer , SeqHeader[] SH)
@@ -750,7 +744,7 @@ namespace SAW
 				} else
 				{
 					listViewSequences.Items[i].Text=SH[i].SeqNr.ToString();
-					// A number of 0 means the sequence has no siren, or no message at 647.
+					// A number of 0 means the sequence has no siren, or no message.
 					if (SH[i].AlarmNr > 0) listViewSequences.Items[i].SubItems[1].Text=SH[i].AlarmNr.ToString(); else listViewSequences.Items[i].SubItems[1].Text=Program.LanguageSET.GetString("msg_not_exists");
 					// Times are held in milliseconds. For example, 1500 shows as "1.50 s", with
 					// the decimal separator of the current culture.
@@ -778,7 +772,7 @@ namespace SAW
                 if (IsBtnPlaying)
                 {
                     IsBtnPlaying = false;
-                    btnPLAY2.Image = images.play;
+                    btnPlaySeq.Image = images.play;
                     UnlockButtonPlay();
                 }
             }
@@ -809,8 +803,8 @@ namespace SAW
                 else
                     play_en = true;
             }
-			if (btnPLAY2.Enabled != play_en)
-				btnPLAY2.Enabled=play_en;
+			if (btnPlaySeq.Enabled != play_en)
+				btnPlaySeq.Enabled=play_en;
             setSAWType(is_connected);
         }
 
@@ -1097,16 +1091,16 @@ namespace SAW
 			{
 				// Dashes become underscores for the folder name. For example, culture pl-PL opens
 				// help\pl_PL\help.html under the application folder.
-				string ddd = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "help\\" + CurrentLanguage + "\\help.html";
+				string helpFile = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "help\\" + CurrentLanguage + "\\help.html";
 
 				// Mono opens no document itself: there the page goes to the desktop's opener, xdg-open.
-				string page = ddd.Replace('\\', Path.DirectorySeparatorChar);
+				string page = helpFile.Replace('\\', Path.DirectorySeparatorChar);
 				Process proc1 = Type.GetType("Mono.Runtime") == null ? System.Diagnostics.Process.Start(page) : System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\"");
 			}
 			catch (Exception) { MessageBox.Show("Help file not found!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 		}
 
-		private void button2_Click_1(object sender, System.EventArgs e)
+		private void btnStopSeq_Click(object sender, System.EventArgs e)
 		{
 			string msg=canPlaySeq();
 			if (msg!=null)
@@ -1346,7 +1340,7 @@ namespace SAW
 			bool canPlay = canPlaySeq()==null;
             
 
-			btnPLAY2.Visible=true;
+			btnPlaySeq.Visible=true;
             btnConnect.Enabled = true ;
             btnToSAW.Enabled =msg_can_prog==null ;
 			// The "| is_connected" makes this enabled whenever a device is connected, and both
@@ -1354,7 +1348,7 @@ namespace SAW
 			btnPartToComputer.Enabled=(canGetHeaders(is_connected)==null | is_connected) ;
 			btnAllToComputer.Enabled=(canGetAll(is_connected)==null | is_connected) ;
 			btnSaveDocument.Enabled = (msg_can_save==null);
-			btnPLAY2.Enabled=canPlay;
+			btnPlaySeq.Enabled=canPlay;
 			btnMessages.Enabled=canVoice;
 			adjustGUILang();
 			btnVoice.Checked=canVoice;
@@ -1441,7 +1435,7 @@ namespace SAW
 				if (!isConnected())
 				{
 					btnConnect.Image=btnDisconnectIcon;
-					checkBoxAlpha1.Visible = false;
+					checkBoxMaster.Visible = false;
 					labelMaster.Visible = false;
 					IsConnectedButton = false;
 				}
@@ -1470,9 +1464,9 @@ namespace SAW
 				// revision is reported. The third character picks the prefix and label form. For
 				// example, "2163" gives "SAB-3103" with HW revision shown.
 				s_saw_dev=TypeSAW.devToString(SAW6000.DevType).Substring(2); // pomijam 0x z nag³ówka
-				string eka_dos=s_saw_dev.Remove(2);
+				string first_two=s_saw_dev.Remove(2);
                 
-				if (eka_dos[1]=='1')
+				if (first_two[1]=='1')
 					HWRev= true;
 
                 String sectionOfDevicePrefix;
@@ -1480,17 +1474,17 @@ namespace SAW
                 if (s_saw_dev[2] == '6') // SAB-606, SAB-61Z, SAB-62Z, SAB-63Z, SAB-651
                 {
                     sectionOfDevicePrefix = "SAB";
-                    s_saw_dev = "3" + eka_dos[1] + "0" + s_saw_dev[3];
+                    s_saw_dev = "3" + first_two[1] + "0" + s_saw_dev[3];
                 }
                 else if (s_saw_dev[2] == '5') // SAB-50Z
                 {
                     sectionOfDevicePrefix = "SAB";
-                    s_saw_dev = eka_dos + "0" + s_saw_dev[3];
+                    s_saw_dev = first_two + "0" + s_saw_dev[3];
                 }
                 else if (s_saw_dev[2] == '1') // SAW-61x
                 {
                     sectionOfDevicePrefix = "SAW";
-                    s_saw_dev = "3" + eka_dos[1] + "0" + s_saw_dev[3];
+                    s_saw_dev = "3" + first_two[1] + "0" + s_saw_dev[3];
                 }
                 else
                 {
@@ -1516,7 +1510,6 @@ namespace SAW
                         MasterLabelEnabled = false;
                 } else { MasterLabelEnabled = false; setMasterCheckboxVisibility(false);  }
 				connectVersion.Text=sb.ToString();
-				bool is_compatible=!TypeSAW.compProjDev(type_saw,SAW6000.DevType);
 				if (!TypeSAW.compProjDev(type_saw,SAW6000.DevType))
 				{
 
@@ -1594,13 +1587,13 @@ namespace SAW
 
         void setMasterCheckboxVisibility(bool state)
 		{
-			checkBoxAlpha1.Visible=state;
+			checkBoxMaster.Visible=state;
 			labelMaster.Visible=state;
 		}
 
 		void setMasterCheckboxEnabled(bool state)
 		{
-			checkBoxAlpha1.Enabled=state;
+			checkBoxMaster.Enabled=state;
 			labelMaster.Enabled=state;
 		}
 
@@ -1616,14 +1609,14 @@ namespace SAW
 				if (SAW6000.MasterSlave==255)
 				{
 					// Master
-					checkBoxAlpha1.Checked_=true;
-					checkBoxAlpha1.setCheckButton();
+					checkBoxMaster.Checked_=true;
+					checkBoxMaster.setCheckButton();
 					labelMaster.Text=MasterCheckLabel[1];
 				} else
 				{
 					// Slave
-					checkBoxAlpha1.Checked_=false;
-					checkBoxAlpha1.setCheckButton();
+					checkBoxMaster.Checked_=false;
+					checkBoxMaster.setCheckButton();
 					labelMaster.Text=MasterCheckLabel[0];
 				}
 			}
@@ -1725,7 +1718,7 @@ namespace SAW
 				{
 					msg=Program.LanguageSET.GetString("tt_read_all");
 				}
-			} else if (sender==btnPLAY2)
+			} else if (sender==btnPlaySeq)
 			{
 				msg=canPlaySeq();
 				if (msg==null)
@@ -1897,7 +1890,7 @@ namespace SAW
 			if (ctr!=null)
 			{
 				string msg=null;
-				if (ctr==btnPLAY2)
+				if (ctr==btnPlaySeq)
 				{
 					msg=canPlaySeq();
 				}
@@ -2037,7 +2030,7 @@ namespace SAW
 					tmrPlaying.Stop();
 					UnlockButtonPlay();
 					IsBtnPlaying = false;
-					btnPLAY2.Image = btnPlayIcon;
+					btnPlaySeq.Image = btnPlayIcon;
 
 				}
 			}
@@ -2058,12 +2051,12 @@ namespace SAW
 					BlockButtonPlay();
 					tmrPlaying.Start();
 					IsBtnPlaying = true;
-					btnPLAY2.Image = btnStopIcon;
+					btnPlaySeq.Image = btnStopIcon;
 				}
 			}
         }
 		/// <summary>
-		/// btnPLAY2 stays enabled on purpose, because while playing it acts as the stop button.
+		/// btnPlaySeq stays enabled on purpose, because while playing it acts as the stop button.
 		/// </summary>
 		private void BlockButtonPlay() // blokada czynnoci na panelu podczas grania
 		{
@@ -2084,7 +2077,7 @@ namespace SAW
 			btnSaveDocument.Enabled = false;
 			btnOpenDocument.Enabled = false;
 			btnNewDocument.Enabled = false;
-			checkBoxAlpha1.Enabled = false;
+			checkBoxMaster.Enabled = false;
 			labelMaster.Enabled = false;
 
 		}
@@ -2095,20 +2088,17 @@ namespace SAW
             MasterCheckLabel[1] = Program.LanguageSET.GetString("lbl_master");
             // "FF" is sent for master and "0F" for slave. FF matches the 255 that
             // setMasterCheckboxChecked reads back as master.
-            string masterSlaveCommand = "WE212=0F";
-            if (checkBoxAlpha1.Checked_)
+            if (checkBoxMaster.Checked_)
             {
-                masterSlaveCommand = "WE212=FF";
                 labelMaster.Text = MasterCheckLabel[1];
-                WriteMasterToSAW(masterSlaveCommand);
+                WriteMasterToSAW(Commands.CMD_Master);
 
             }
             else
             {
-                masterSlaveCommand = "WE212=0F";
                 labelMaster.Text = MasterCheckLabel[0];
 
-                WriteMasterToSAW(masterSlaveCommand);
+                WriteMasterToSAW(Commands.CMD_Slave);
             }
 
         }
@@ -2117,7 +2107,7 @@ namespace SAW
         {
             UnlockButtonPlay();
             IsBtnPlaying = false;
-            btnPLAY2.Image = images.play;
+            btnPlaySeq.Image = images.play;
             tmrPlaying.Stop();
         }
 
@@ -2145,7 +2135,7 @@ namespace SAW
             if (MasterLabelEnabled)
             {
                 labelMaster.Enabled = true;
-                checkBoxAlpha1.Enabled = true;
+                checkBoxMaster.Enabled = true;
             }
         }
 
@@ -2226,11 +2216,11 @@ namespace SAW
 			this.btnOpenDocument = new ButtonAlpha();
 			this.btnNewDocument = new ButtonAlpha();
 			this.btnLang = new ButtonAlpha();
-			this.btnPLAY2 = new ButtonAlpha();
-			this.checkBoxAlpha1 = new CheckBoxAlpha();
+			this.btnPlaySeq = new ButtonAlpha();
+			this.checkBoxMaster = new CheckBoxAlpha();
 			this.pctrLogoTop = new PictureAlpha();
 			this.panelShadow.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.checkBoxAlpha1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.checkBoxMaster)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// listViewSequences
@@ -2935,42 +2925,42 @@ namespace SAW
 			this.btnLang.Click += new System.EventHandler(this.btnLang_Click);
 			this.btnLang.MouseEnter += new System.EventHandler(this.evtStatus);
 			// 
-			// btnPLAY2
+			// btnPlaySeq
 			// 
-			this.btnPLAY2.BackColor = System.Drawing.Color.Transparent;
-			this.btnPLAY2.Checked = false;
-			this.btnPLAY2.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.btnPLAY2.Frame = images.btn1_frame;
-			this.btnPLAY2.FrameEntered = images.btn1_frame_entered;
-			this.btnPLAY2.Image = images.play;
-			this.btnPLAY2.ImgChecked = images.btn1_check;
-			this.btnPLAY2.ImgDisabled = images.btn1_disabled;
-			this.btnPLAY2.Location = new System.Drawing.Point(928, 703);
-			this.btnPLAY2.Margin = new System.Windows.Forms.Padding(0);
-			this.btnPLAY2.MaximumSize = new System.Drawing.Size(92, 92);
-			this.btnPLAY2.MinimumSize = new System.Drawing.Size(92, 92);
-			this.btnPLAY2.Name = "btnPLAY2";
-			this.btnPLAY2.OverX = 1;
-			this.btnPLAY2.OverY = 1;
-			this.btnPLAY2.Size = new System.Drawing.Size(92, 92);
-			this.btnPLAY2.TabIndex = 67;
-			this.btnPLAY2.Click += new System.EventHandler(this.btnPLAY2_Click);
-			this.btnPLAY2.MouseEnter += new System.EventHandler(this.evtStatus);
+			this.btnPlaySeq.BackColor = System.Drawing.Color.Transparent;
+			this.btnPlaySeq.Checked = false;
+			this.btnPlaySeq.Cursor = System.Windows.Forms.Cursors.Hand;
+			this.btnPlaySeq.Frame = images.btn1_frame;
+			this.btnPlaySeq.FrameEntered = images.btn1_frame_entered;
+			this.btnPlaySeq.Image = images.play;
+			this.btnPlaySeq.ImgChecked = images.btn1_check;
+			this.btnPlaySeq.ImgDisabled = images.btn1_disabled;
+			this.btnPlaySeq.Location = new System.Drawing.Point(928, 703);
+			this.btnPlaySeq.Margin = new System.Windows.Forms.Padding(0);
+			this.btnPlaySeq.MaximumSize = new System.Drawing.Size(92, 92);
+			this.btnPlaySeq.MinimumSize = new System.Drawing.Size(92, 92);
+			this.btnPlaySeq.Name = "btnPlaySeq";
+			this.btnPlaySeq.OverX = 1;
+			this.btnPlaySeq.OverY = 1;
+			this.btnPlaySeq.Size = new System.Drawing.Size(92, 92);
+			this.btnPlaySeq.TabIndex = 67;
+			this.btnPlaySeq.Click += new System.EventHandler(this.btnPLAY2_Click);
+			this.btnPlaySeq.MouseEnter += new System.EventHandler(this.evtStatus);
 			// 
-			// checkBoxAlpha1
+			// checkBoxMaster
 			// 
-			this.checkBoxAlpha1.BackColor = System.Drawing.Color.Transparent;
-			this.checkBoxAlpha1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("checkBoxAlpha1.BackgroundImage")));
-			this.checkBoxAlpha1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.checkBoxAlpha1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
-			this.checkBoxAlpha1.Location = new System.Drawing.Point(526, 148);
-			this.checkBoxAlpha1.Name = "checkBoxAlpha1";
-			this.checkBoxAlpha1.Size = new System.Drawing.Size(63, 63);
-			this.checkBoxAlpha1.TabIndex = 68;
-			this.checkBoxAlpha1.TabStop = false;
-			this.checkBoxAlpha1.Text = "checkBoxAlpha1";
-			this.checkBoxAlpha1.Visible = false;
-			this.checkBoxAlpha1.Click += new System.EventHandler(this.checkBoxAlpha1_Click);
+			this.checkBoxMaster.BackColor = System.Drawing.Color.Transparent;
+			this.checkBoxMaster.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("checkBoxMaster.BackgroundImage")));
+			this.checkBoxMaster.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.checkBoxMaster.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
+			this.checkBoxMaster.Location = new System.Drawing.Point(526, 148);
+			this.checkBoxMaster.Name = "checkBoxMaster";
+			this.checkBoxMaster.Size = new System.Drawing.Size(63, 63);
+			this.checkBoxMaster.TabIndex = 68;
+			this.checkBoxMaster.TabStop = false;
+			this.checkBoxMaster.Text = "checkBoxMaster";
+			this.checkBoxMaster.Visible = false;
+			this.checkBoxMaster.Click += new System.EventHandler(this.checkBoxAlpha1_Click);
 			// 
 			// pctrLogoTop
 			// 
@@ -3025,9 +3015,9 @@ namespace SAW
 			this.Controls.Add(this.lblConnVer);
 			this.Controls.Add(this.projectVersion);
 			this.Controls.Add(this.lblProjVer);
-			this.Controls.Add(this.btnPLAY2);
+			this.Controls.Add(this.btnPlaySeq);
 			this.Controls.Add(this.statLabel);
-			this.Controls.Add(this.checkBoxAlpha1);
+			this.Controls.Add(this.checkBoxMaster);
 			this.Controls.Add(this.pctrLogoTop);
 			this.Controls.Add(this.labelMaster);
 			this.DoubleBuffered = true;
@@ -3043,7 +3033,7 @@ namespace SAW
 			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.evtMouseMove);
 			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.evtMouseUp);
 			this.panelShadow.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.checkBoxAlpha1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.checkBoxMaster)).EndInit();
 			this.ResumeLayout(false);
 		}
 
@@ -3093,8 +3083,8 @@ namespace SAW
 		private ButtonAlpha btnMessages;
 		private PictureAlpha pctrLogo;
 		private PictureAlpha pctrLogoSmall;
-		private ButtonAlpha btnPLAY2;
-		private CheckBoxAlpha checkBoxAlpha1;
+		private ButtonAlpha btnPlaySeq;
+		private CheckBoxAlpha checkBoxMaster;
 		private System.Windows.Forms.Label labelMaster;
 		private System.Windows.Forms.Timer tmrPlaying;
 

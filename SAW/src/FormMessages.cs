@@ -278,7 +278,7 @@ namespace SAW
             string Params;
 
             // sox.exe is expected in the application's base directory.
-            string sndExePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.ToString() + "sox.exe";
+            string sndExePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "sox.exe";
             ProcessStartInfo procStartInfo;
 
             path = Tools.tmpDirName();

@@ -166,11 +166,11 @@ namespace SAW.Tests
         public void ConnectsAndDisconnects()
         {
             Connect();
-            Assert.True(Ui.Find<Control>(main, "checkBoxAlpha1").Visible);
+            Assert.True(Ui.Find<Control>(main, "checkBoxMaster").Visible);
             Click("btnConnect");
             Ui.PumpUntil(() => answer.Messages.Contains(Text("msg_was_disconnected")));
             Assert.Equal(Text("msg_offline"), Label("connectVersion"));
-            Assert.False(Ui.Find<Control>(main, "checkBoxAlpha1").Visible);
+            Assert.False(Ui.Find<Control>(main, "checkBoxMaster").Visible);
         }
 
         [Fact]
@@ -226,10 +226,10 @@ namespace SAW.Tests
             ProgramSounder();
             Rows.Items[0].Selected = true;
             WaitForReply();
-            Click("btnPLAY2");
+            Click("btnPlaySeq");
             WaitForReply();
             Assert.Equal("START01", main.CP.request.Command + main.CP.request.Parameter);
-            Click("btnPLAY2");
+            Click("btnPlaySeq");
             WaitForReply();
             Assert.Equal("STOP", main.CP.request.Command);
         }
@@ -335,13 +335,13 @@ namespace SAW.Tests
         public void MasterSlaveBoxWritesTheSounder()
         {
             Connect();
-            Click("checkBoxAlpha1");
+            Click("checkBoxMaster");
             Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
             Assert.Equal("WE212=FF", main.CP.request.Command);
             ReadHeaders();
             Assert.Equal(0xFF, main.SAW6000.MasterSlave);
             Assert.Equal(Text("lbl_master"), Label("labelMaster"));
-            Click("checkBoxAlpha1");
+            Click("checkBoxMaster");
             Ui.PumpUntil(() => !main.CP.TimeoutTimer.Enabled);
         }
 
