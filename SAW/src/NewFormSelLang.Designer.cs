@@ -29,7 +29,7 @@ namespace SAW
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewFormSelLang));
-            this.bt_gr_GR = new SAW.ButtonAlpha();
+            this.bt_de_DE = new SAW.ButtonAlpha();
             this.bt_fr_FR = new SAW.ButtonAlpha();
             this.bt_ru_RU = new SAW.ButtonAlpha();
             this.bt_it_IT = new SAW.ButtonAlpha();
@@ -43,24 +43,24 @@ namespace SAW
             this.bt_hu_HU = new SAW.ButtonAlpha();
             this.SuspendLayout();
             // 
-            // bt_gr_GR
+            // bt_de_DE
             // 
-            this.bt_gr_GR.BackColor = System.Drawing.Color.Transparent;
-            this.bt_gr_GR.Checked = false;
-            this.bt_gr_GR.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.bt_gr_GR.Frame = ((System.Drawing.Image)(resources.GetObject("bt_gr_GR.Frame")));
-            this.bt_gr_GR.FrameEntered = ((System.Drawing.Image)(resources.GetObject("bt_gr_GR.FrameEntered")));
-            this.bt_gr_GR.Image = global::SAW.images.btn1_f_germany;
-            this.bt_gr_GR.ImgChecked = ((System.Drawing.Image)(resources.GetObject("bt_gr_GR.ImgChecked")));
-            this.bt_gr_GR.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("bt_gr_GR.ImgDisabled")));
-            this.bt_gr_GR.Location = new System.Drawing.Point(244, 151);
-            this.bt_gr_GR.Margin = new System.Windows.Forms.Padding(0);
-            this.bt_gr_GR.Name = "bt_gr_GR";
-            this.bt_gr_GR.OverX = 1;
-            this.bt_gr_GR.OverY = 1;
-            this.bt_gr_GR.Size = new System.Drawing.Size(92, 92);
-            this.bt_gr_GR.TabIndex = 6;
-            this.bt_gr_GR.Click += new System.EventHandler(this.buttonAlpha1_Click);
+            this.bt_de_DE.BackColor = System.Drawing.Color.Transparent;
+            this.bt_de_DE.Checked = false;
+            this.bt_de_DE.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.bt_de_DE.Frame = ((System.Drawing.Image)(resources.GetObject("bt_de_DE.Frame")));
+            this.bt_de_DE.FrameEntered = ((System.Drawing.Image)(resources.GetObject("bt_de_DE.FrameEntered")));
+            this.bt_de_DE.Image = global::SAW.images.btn1_f_germany;
+            this.bt_de_DE.ImgChecked = ((System.Drawing.Image)(resources.GetObject("bt_de_DE.ImgChecked")));
+            this.bt_de_DE.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("bt_de_DE.ImgDisabled")));
+            this.bt_de_DE.Location = new System.Drawing.Point(244, 151);
+            this.bt_de_DE.Margin = new System.Windows.Forms.Padding(0);
+            this.bt_de_DE.Name = "bt_de_DE";
+            this.bt_de_DE.OverX = 1;
+            this.bt_de_DE.OverY = 1;
+            this.bt_de_DE.Size = new System.Drawing.Size(92, 92);
+            this.bt_de_DE.TabIndex = 6;
+            this.bt_de_DE.Click += new System.EventHandler(this.bt_de_DE_Click);
             // 
             // bt_fr_FR
             // 
@@ -79,7 +79,7 @@ namespace SAW
             this.bt_fr_FR.OverY = 1;
             this.bt_fr_FR.Size = new System.Drawing.Size(92, 92);
             this.bt_fr_FR.TabIndex = 5;
-            this.bt_fr_FR.Click += new System.EventHandler(this.buttonAlpha6_Click);
+            this.bt_fr_FR.Click += new System.EventHandler(this.bt_fr_FR_Click);
             // 
             // bt_ru_RU
             // 
@@ -98,7 +98,7 @@ namespace SAW
             this.bt_ru_RU.OverY = 1;
             this.bt_ru_RU.Size = new System.Drawing.Size(92, 92);
             this.bt_ru_RU.TabIndex = 3;
-            this.bt_ru_RU.Click += new System.EventHandler(this.buttonAlpha5_Click);
+            this.bt_ru_RU.Click += new System.EventHandler(this.bt_ru_RU_Click);
             // 
             // bt_it_IT
             // 
@@ -117,7 +117,7 @@ namespace SAW
             this.bt_it_IT.OverY = 1;
             this.bt_it_IT.Size = new System.Drawing.Size(92, 92);
             this.bt_it_IT.TabIndex = 4;
-            this.bt_it_IT.Click += new System.EventHandler(this.buttonAlpha4_Click);
+            this.bt_it_IT.Click += new System.EventHandler(this.bt_it_IT_Click);
             // 
             // bt_en_US
             // 
@@ -136,7 +136,7 @@ namespace SAW
             this.bt_en_US.OverY = 1;
             this.bt_en_US.Size = new System.Drawing.Size(92, 92);
             this.bt_en_US.TabIndex = 2;
-            this.bt_en_US.Click += new System.EventHandler(this.buttonAlpha3_Click);
+            this.bt_en_US.Click += new System.EventHandler(this.bt_en_US_Click);
             // 
             // bt_en_GB
             // 
@@ -155,7 +155,7 @@ namespace SAW
             this.bt_en_GB.OverY = 1;
             this.bt_en_GB.Size = new System.Drawing.Size(92, 92);
             this.bt_en_GB.TabIndex = 1;
-            this.bt_en_GB.Click += new System.EventHandler(this.buttonAlpha2_Click);
+            this.bt_en_GB.Click += new System.EventHandler(this.bt_en_GB_Click);
             // 
             // bt_pl_PL
             // 
@@ -174,7 +174,7 @@ namespace SAW
             this.bt_pl_PL.OverY = 1;
             this.bt_pl_PL.Size = new System.Drawing.Size(92, 92);
             this.bt_pl_PL.TabIndex = 0;
-            this.bt_pl_PL.Click += new System.EventHandler(this.buttonAlpha7_Click);
+            this.bt_pl_PL.Click += new System.EventHandler(this.bt_pl_PL_Click);
             // 
             // pctrMainIcon
             // 
@@ -218,38 +218,38 @@ namespace SAW
             this.bt_ro_RO.BackColor = System.Drawing.Color.Transparent;
             this.bt_ro_RO.Checked = false;
             this.bt_ro_RO.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.bt_ro_RO.Frame = ((System.Drawing.Image)(resources.GetObject("button_lang_RO.Frame")));
-            this.bt_ro_RO.FrameEntered = ((System.Drawing.Image)(resources.GetObject("button_lang_RO.FrameEntered")));
-            this.bt_ro_RO.Image = ((System.Drawing.Image)(resources.GetObject("button_lang_RO.Image")));
-            this.bt_ro_RO.ImgChecked = ((System.Drawing.Image)(resources.GetObject("button_lang_RO.ImgChecked")));
-            this.bt_ro_RO.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("button_lang_RO.ImgDisabled")));
+            this.bt_ro_RO.Frame = ((System.Drawing.Image)(resources.GetObject("bt_ro_RO.Frame")));
+            this.bt_ro_RO.FrameEntered = ((System.Drawing.Image)(resources.GetObject("bt_ro_RO.FrameEntered")));
+            this.bt_ro_RO.Image = ((System.Drawing.Image)(resources.GetObject("bt_ro_RO.Image")));
+            this.bt_ro_RO.ImgChecked = ((System.Drawing.Image)(resources.GetObject("bt_ro_RO.ImgChecked")));
+            this.bt_ro_RO.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("bt_ro_RO.ImgDisabled")));
             this.bt_ro_RO.Location = new System.Drawing.Point(354, 150);
             this.bt_ro_RO.Margin = new System.Windows.Forms.Padding(0);
-            this.bt_ro_RO.Name = "button_lang_RO";
+            this.bt_ro_RO.Name = "bt_ro_RO";
             this.bt_ro_RO.OverX = 1;
             this.bt_ro_RO.OverY = 1;
             this.bt_ro_RO.Size = new System.Drawing.Size(92, 92);
             this.bt_ro_RO.TabIndex = 7;
-            this.bt_ro_RO.Click += new System.EventHandler(this.button_lang_RO_Click);
+            this.bt_ro_RO.Click += new System.EventHandler(this.bt_ro_RO_Click);
             // 
             // bt_hu_HU
             // 
             this.bt_hu_HU.BackColor = System.Drawing.Color.Transparent;
             this.bt_hu_HU.Checked = false;
             this.bt_hu_HU.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.bt_hu_HU.Frame = ((System.Drawing.Image)(resources.GetObject("buttonLang_HU.Frame")));
-            this.bt_hu_HU.FrameEntered = ((System.Drawing.Image)(resources.GetObject("buttonLang_HU.FrameEntered")));
+            this.bt_hu_HU.Frame = ((System.Drawing.Image)(resources.GetObject("bt_hu_HU.Frame")));
+            this.bt_hu_HU.FrameEntered = ((System.Drawing.Image)(resources.GetObject("bt_hu_HU.FrameEntered")));
             this.bt_hu_HU.Image = global::SAW.images.btn1_f_hungary;
-            this.bt_hu_HU.ImgChecked = ((System.Drawing.Image)(resources.GetObject("buttonLang_HU.ImgChecked")));
-            this.bt_hu_HU.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("buttonLang_HU.ImgDisabled")));
+            this.bt_hu_HU.ImgChecked = ((System.Drawing.Image)(resources.GetObject("bt_hu_HU.ImgChecked")));
+            this.bt_hu_HU.ImgDisabled = ((System.Drawing.Image)(resources.GetObject("bt_hu_HU.ImgDisabled")));
             this.bt_hu_HU.Location = new System.Drawing.Point(22, 243);
             this.bt_hu_HU.Margin = new System.Windows.Forms.Padding(0);
-            this.bt_hu_HU.Name = "buttonLang_HU";
+            this.bt_hu_HU.Name = "bt_hu_HU";
             this.bt_hu_HU.OverX = 1;
             this.bt_hu_HU.OverY = 1;
             this.bt_hu_HU.Size = new System.Drawing.Size(92, 92);
             this.bt_hu_HU.TabIndex = 33;
-            this.bt_hu_HU.Click += new System.EventHandler(this.buttonLang_HU_Click);
+            this.bt_hu_HU.Click += new System.EventHandler(this.bt_hu_HU_Click);
             // 
             // NewFormSelLang
             // 
@@ -263,7 +263,7 @@ namespace SAW
             this.Controls.Add(this.pctrMainIcon);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblMainTitle);
-            this.Controls.Add(this.bt_gr_GR);
+            this.Controls.Add(this.bt_de_DE);
             this.Controls.Add(this.bt_fr_FR);
             this.Controls.Add(this.bt_ru_RU);
             this.Controls.Add(this.bt_it_IT);
@@ -289,7 +289,7 @@ namespace SAW
         private ButtonAlpha bt_it_IT;
         private ButtonAlpha bt_ru_RU;
         private ButtonAlpha bt_fr_FR;
-        private ButtonAlpha bt_gr_GR;
+        private ButtonAlpha bt_de_DE;
         private PictureAlpha pctrMainIcon;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Label lblMainTitle;

@@ -46,8 +46,7 @@ namespace SAW
                     bt_fr_FR.Checked = true;
                     break;
                 case "de-DE":
-                    // The bt_gr_GR button carries the Germany flag.
-                    bt_gr_GR.Checked = true;
+                    bt_de_DE.Checked = true;
                     break;
                 case "ro-RO":
                     bt_ro_RO.Checked = true;
@@ -59,7 +58,7 @@ namespace SAW
             this.ControlBox = false;
         }
 
-        private void buttonAlpha2_Click(object sender, EventArgs e)
+        private void bt_en_GB_Click(object sender, EventArgs e)
         {
             culture = "en-GB";
             // OK is set before closing so the caller can tell a pick from a cancel.
@@ -67,35 +66,35 @@ namespace SAW
             this.Close();
         }
 
-        private void buttonAlpha3_Click(object sender, EventArgs e)
+        private void bt_en_US_Click(object sender, EventArgs e)
         {
             culture = "en-US";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void buttonAlpha5_Click(object sender, EventArgs e)
+        private void bt_ru_RU_Click(object sender, EventArgs e)
         {
             culture = "ru-RU";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void buttonAlpha4_Click(object sender, EventArgs e)
+        private void bt_it_IT_Click(object sender, EventArgs e)
         {
             culture = "it-IT";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void buttonAlpha6_Click(object sender, EventArgs e)
+        private void bt_fr_FR_Click(object sender, EventArgs e)
         {
             culture = "fr-FR";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void buttonAlpha7_Click(object sender, EventArgs e)
+        private void bt_pl_PL_Click(object sender, EventArgs e)
         {
             culture = "pl-PL";
             this.DialogResult = DialogResult.OK;
@@ -121,21 +120,21 @@ namespace SAW
             this.Close();
         }
 
-        private void buttonAlpha1_Click(object sender, EventArgs e)
+        private void bt_de_DE_Click(object sender, EventArgs e)
         {
             culture = "de-DE";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void button_lang_RO_Click(object sender, EventArgs e)
+        private void bt_ro_RO_Click(object sender, EventArgs e)
         {
             culture = "ro-RO";
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
-        private void buttonLang_HU_Click(object sender, EventArgs e)
+        private void bt_hu_HU_Click(object sender, EventArgs e)
         {
             culture = "hu-HU";
             this.DialogResult = DialogResult.OK;

@@ -156,7 +156,7 @@ namespace SAW.Tests
         [Fact]
         public void LanguagePickerChangesTheTexts()
         {
-            dialog = form => Press(form, "bt_gr_GR");
+            dialog = form => Press(form, "bt_de_DE");
             Click("btnLang");
             Assert.Equal("de-DE", Thread.CurrentThread.CurrentCulture.Name);
             Assert.Equal(Text("btn_alarm_text").Replace(' ', '\n'), Label("btnSirens"));
