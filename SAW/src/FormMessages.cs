@@ -186,7 +186,7 @@ namespace SAW
                 // The first message always starts at page 16. The free space is (4096 - 16) * 256
                 // = 1044480 bytes, the same result the formula above gives for page 16.
                 MessageStartAddress = 16;
-                BookingSpaceRest = 1044480;
+                BookingSpaceRest = FormMain.TOTAL_DATA_SPACE;
             }
 
             // no more free space
@@ -360,7 +360,7 @@ namespace SAW
             {
                 // The first slot whose number does not match its position shows "-", and so does
                 // every slot after it.
-                if (SH[i].SoundNr != (UInt16)i + 1)
+                if (SH[i].SoundNr != i + 1)
                 {
                   for (int k = i; k < SH.Count(); k++)
                   {
@@ -371,7 +371,7 @@ namespace SAW
                 }
                 listViewMessages.Items[i].SubItems[1].Text = SH[i].Description;
                 // Duration is bytes divided by 16000, at one byte per sample.
-                voiceTime = (double)SH[i].SoundLength / (double)16000;
+                voiceTime = (double)SH[i].SoundLength / 16000;
                 listViewMessages.Items[i].SubItems[2].Text = voiceTime.ToString("0.0 s");
                 if (!SH[i].SavedInDevice)
                 {
@@ -390,21 +390,21 @@ namespace SAW
             {
                 // Slots are treated as filled from index 0 without gaps. The first slot whose
                 // SoundNr differs from its position + 1 ends the count.
-                if (SH[i].SoundNr != (UInt16)i + 1)
+                if (SH[i].SoundNr != i + 1)
                 {
                     break;
                 }
 
                 // Each sound is counted as whole 256-byte pages. For example, 1000 bytes count as
                 // 1024.
-                totallyUsed += (double)(Math.Ceiling((double)SH[i].SoundLength / (double)256)) * (double)256;
+                totallyUsed += Math.Ceiling((double)SH[i].SoundLength / 256) * 256;
             }
 
             // The percentage is taken of the 1044480-byte message area, not of the whole memory.
-            percentOfTotal = totallyUsed / (double)1044480 * (double)100;
+            percentOfTotal = totallyUsed / FormMain.TOTAL_DATA_SPACE * 100;
             labelBookedSpace.Text = (totallyUsed / 16000).ToString("0.0 s") + " (" + percentOfTotal.ToString("0.0") + "%)";
             // 65.28 s is the 1044480-byte message area played at 16000 bytes per second.
-            voiceTime = 65.28 - (double)(totallyUsed) / (double)16000; // memory total - free space
+            voiceTime = 65.28 - totallyUsed / 16000; // memory total - free space
             percentOfTotal = 100 - percentOfTotal;
             labelFreeSpace.Text = voiceTime.ToString("0.0 s") + " (" + percentOfTotal.ToString("0.0") + "%)";
             
@@ -461,8 +461,8 @@ namespace SAW
                 listViewMessages.Items[SC - 1].SubItems[1].Text = "-";
                 listViewMessages.Items[SC - 1].SubItems[2].Text = "-";
                 listViewMessages.Items[SC - 1].ForeColor = Color.Black;
-                Program.MainRef.DisplayedProject.SoundHeaders[SC - 1].SoundNr = (Byte)0;
-                Program.MainRef.DisplayedProject.SoundHeaders[SC - 1].StartPage = (ushort)0;
+                Program.MainRef.DisplayedProject.SoundHeaders[SC - 1].SoundNr = 0;
+                Program.MainRef.DisplayedProject.SoundHeaders[SC - 1].StartPage = 0;
 
                 if (SoundCounter > 0) SoundCounter--;
                 else

@@ -172,7 +172,6 @@ namespace SAW
         }
         public SeqHeader(byte[] buffer, int offset)
         {
-            System.Text.Encoding encoding = System.Text.Encoding.UTF8;
             SeqNr = buffer[offset + 0];
             Config = buffer[offset + 1];
             AlarmNr = buffer[offset + 2];
@@ -274,13 +273,12 @@ namespace SAW
         }
         public SndHeader(byte[] buffer, int offset, bool SavedInDev)
         {
-            System.Text.Encoding encoding = System.Text.Encoding.UTF8;
             SoundNr = buffer[offset + 0];
             StartPage = (UInt16)BitConverter.ToInt16(buffer, offset + 1);
             SoundLength = (UInt32)BitConverter.ToInt32(buffer, offset + 3);
             DataID = buffer[offset + 7];
             BPS = buffer[offset + 8];
-            Description = encoding.GetString(buffer, offset + 9, 23);
+            Description = System.Text.Encoding.UTF8.GetString(buffer, offset + 9, 23);
             SavedInDevice = SavedInDev;
 
         }
@@ -295,8 +293,8 @@ namespace SAW
             buffer[4] = (byte)((SoundLength & 0x0000FF00) >> 8);
             buffer[5] = (byte)((SoundLength & 0x00FF0000) >> 16);
             buffer[6] = (byte)((SoundLength & 0xFF000000) >> 24);
-            buffer[7] = (byte)DataID;
-            buffer[8] = (byte)BPS;
+            buffer[7] = DataID;
+            buffer[8] = BPS;
             for (int t = 0; t < 23; t++)
             {
                 if (t < Description.Length)
@@ -308,7 +306,7 @@ namespace SAW
                 }
                 else
                 {
-                    buffer[9 + t] = (byte)' '; ;
+                    buffer[9 + t] = (byte)' ';
                 }
 
             }

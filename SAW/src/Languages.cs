@@ -171,8 +171,7 @@ namespace SAW
 		{
 			XmlSerializer xmlser = new XmlSerializer(typeof(Languages));
 			StreamWriter strw = new StreamWriter(Path);
-			// The casts only select the Serialize(TextWriter, object) overload.
-			xmlser.Serialize((TextWriter)strw, (object)languageSet);
+			xmlser.Serialize(strw, languageSet);
 			strw.Flush();
 			strw.Close();
 		}
