@@ -782,7 +782,7 @@ namespace SAWProtocol
         {
             short i ;
 
-            Encoding ascii = Encoding.UTF8;
+            Encoding utf8 = Encoding.UTF8;
             byte[] recvbuffer = new byte[64];
 
             // The flag is set before the reply is parsed and cleared again when a matched reply
@@ -805,7 +805,7 @@ namespace SAWProtocol
             
             // The decoded text keeps its trailing '\n', which is why every expected response
             // constant ends with "\n".
-            string_response = ascii.GetString(recvbuffer, 0, i + 1);
+            string_response = utf8.GetString(recvbuffer, 0, i + 1);
 
             // Many commands share the reply "OK\n" and all three play commands share "STARTED\n",
             // so a reply is matched on the pending request's command as well as on the text.
