@@ -580,13 +580,13 @@ namespace SAW
                         // page is already sent.
                         if (TempFile==null)
                         {
-                            String P1 = null;
+                            String sourcePath = null;
                             long position;
-                            String PDEF = DisplayedProject.SoundHeaders[i].DataFileName;
+                            String dataFile = DisplayedProject.SoundHeaders[i].DataFileName;
 
-                            if (System.IO.File.Exists(PDEF))
+                            if (System.IO.File.Exists(dataFile))
                             {
-                                P1 = PDEF;
+                                sourcePath = dataFile;
                                 position = 0;
                             }
                             else
@@ -597,7 +597,7 @@ namespace SAW
                                 // gives at most byte offset 768.
                                 if (System.IO.File.Exists(Tools.dumpFile()))
                                 {
-                                    P1 = Tools.dumpFile();
+                                    sourcePath = Tools.dumpFile();
                                     long temp = DisplayedProject.SoundHeaders[i].StartPage * 256;
                                     if (DumpOffset > temp)
                                     {
@@ -607,7 +607,7 @@ namespace SAW
                                 }
                                 else // nie mo¿na otworzyæ
                                 {
-                                    MessageBox.Show(Program.LanguageSET.GetString("msg_cant_find_tmps") + PDEF + " , " + Tools.dumpFile());
+                                    MessageBox.Show(Program.LanguageSET.GetString("msg_cant_find_tmps") + dataFile + " , " + Tools.dumpFile());
                                     // A missing or unopenable source abandons the write: -1, and
                                     // the volume is not saved nor the projects synchronized.
                                     Process = CProc.NONE;
@@ -618,13 +618,13 @@ namespace SAW
 
                             try
                             {
-                                TempFile = new FileStream(P1, FileMode.Open, FileAccess.Read);
+                                TempFile = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
                                 TempFile.Position = position;
                             }
                             catch (Exception)
                             {
 
-                                MessageBox.Show(Program.LanguageSET.GetString("msg_cant_open_tmp") + P1);
+                                MessageBox.Show(Program.LanguageSET.GetString("msg_cant_open_tmp") + sourcePath);
                                 Process = CProc.NONE;
                                 WaitForm.Close();
                                 return -1;
@@ -943,7 +943,7 @@ namespace SAW
 			isp.ShowDialog();
 			if (isp.isChanged())
 			{
-				isp.trfToProject();
+				isp.transferToProject();
 				DisplaySequences(DisplayedProject.SequenceHeaders);
 				ProjectsSynchronized=false;
 				setChange();

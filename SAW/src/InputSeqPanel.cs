@@ -158,7 +158,7 @@ namespace SAW
         /// <summary>
         /// Puts the edited header into the displayed project's row.
         /// </summary>
-        public void trfToProject()
+        public void transferToProject()
         {
             Program.MainRef.DisplayedProject.SequenceHeaders[index] = header;
         }
