@@ -1510,10 +1510,6 @@ namespace SAW
                         MasterLabelEnabled = false;
                 } else { MasterLabelEnabled = false; setMasterCheckboxVisibility(false);  }
 				connectVersion.Text=sb.ToString();
-				if (!TypeSAW.compProjDev(type_saw,SAW6000.DevType))
-				{
-
-				}
 			} else
 			{
 				connectVersion.Text=Program.LanguageSET.GetString("msg_offline");
